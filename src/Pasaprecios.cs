@@ -1,0 +1,27 @@
+/*
+ * Fills three shop texts once at Start from TorrePrefab: damage and fire rate come from its Radio
+ * component and radius from its local scale, for example "Damage : 20". Later changes to the
+ * prefab are not shown.
+ */
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang.Runtime;
+
+[global::System.SerializableAttribute()]
+public class Pasaprecios : UnityEngine.MonoBehaviour {
+    public Text TxT_Damage;
+    public Text TxT_Radio;
+    public Text TxT_Cadencia;
+    public UnityEngine.GameObject TorrePrefab;
+    public Pasaprecios() {
+    }
+    public virtual void Start() {
+        this.TxT_Damage.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Damage : ", ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Danyo), typeof(string))));
+        // The radius shown is only the scale's x, so a prefab scaled 3,3,3 reads "Radius : 3".
+        this.TxT_Radio.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Radius : ", this.TorrePrefab.transform.localScale.x), typeof(string))));
+        this.TxT_Cadencia.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Fire Rate: ", ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Cadencia), typeof(string))));
+    }
+    public virtual void Main() {
+    }
+}
