@@ -139,8 +139,8 @@ public class GameManager : MonoBehaviour {
 			for (var i = 0; i < EnemigosEnPantalla.Length; i++)
 			Destroy(EnemigosEnPantalla[i], 3f);
 
-			for (var i1 = 0; i1 < EnemigosEnPantalla.Length; i1++)
-			Destroy(EnemigosEnPantalla[i1], 3f);
+			for (var i1 = 0; i1 < MonedasObviVelPantalla.Length; i1++)
+			Destroy(MonedasObviVelPantalla[i1], 3f);
 
 			Destroy(ContenedorArea, 5f);
 

@@ -211,6 +211,7 @@ public class Java_UI_Listener : MonoBehaviour
 	public void Boton_SGame ( int cero  ){
 		if( cero == 0 ){
 			GameManagerr.GetComponent<GameManager>().GameStarted = true;
+			PlayerPrefs.SetInt("GameStarted", 1);
 		}
 	}
 	

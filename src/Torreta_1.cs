@@ -46,7 +46,7 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
                 else {
                     this.ObjetivoOn = false;
                     this.Objetivo = null;
-                    UnityEngine.Quaternion lookrot = UnityEngine.Quaternion.LookRotation(this.Objetivo.transform.position - this.transform.position);
+                    UnityEngine.Quaternion lookrot = UnityEngine.Quaternion.LookRotation(this.PosicionIdle.transform.position - this.transform.position);
                     this.transform.rotation = UnityEngine.Quaternion.Slerp(this.transform.rotation, lookrot, this.RotacionTorreta*UnityEngine.Time.deltaTime);
                 }
             }
