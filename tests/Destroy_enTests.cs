@@ -10,12 +10,12 @@ public class Destroy_enTests
     {
         Host.Reset();
         var objetivo = new GameObject("Objetivo");
-        var killer = new GameObject("Killer").AddComponent<Destroy_en>();
+        var killer = Motor.Pon<Destroy_en>("Killer");
         killer.Objetivo = objetivo;
         killer.MatameEn = 2;
-        for (int i = 0; i < 59; i++) Host.Frame(1 / 30f);
+        Motor.Corre(59 * Motor.Paso);
         Assert.True(objetivo);
-        for (int i = 0; i < 3; i++) Host.Frame(1 / 30f);
+        Motor.Corre(3 * Motor.Paso);
         Assert.False(objetivo);
     }
 }
