@@ -151,7 +151,7 @@ public class Enemigo : MonoBehaviour {
 
 		bool go = true;
 
-		if (BajoAtake == go) {
+		if (BajoAtake == go && Vida > 0) {
 			BajoAtake = false;
 			CalcDanyos ();
 		}

@@ -20,7 +20,7 @@ public class Volumen : MonoBehaviour
         AudioListener.volume = valor;
         PlayerPrefs.SetFloat("Musica", valor);
         MM_Java_UI_Listener ScJava = (MM_Java_UI_Listener)MM.GetComponent(typeof(MM_Java_UI_Listener));
-        ScJava.volumenOriginal = PlayerPrefs.GetFloat("Musica");
+        if (valor > 0) ScJava.volumenOriginal = PlayerPrefs.GetFloat("Musica");
 
     }
 

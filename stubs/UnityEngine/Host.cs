@@ -50,6 +50,8 @@ namespace UnityEngine
 
         internal static IEnumerable<GameObject> SceneObjects() { return objects.ToList().Where(g => g.inScene && g.activeInHierarchy); }
 
+        public static GameObject[] Objects(string name) { return objects.Where(g => g.inScene && g.name == name).ToArray(); }
+
         static IEnumerable<MonoBehaviour> Behaviours() { return SceneObjects().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList(); }
 
         public static void Frame(float seconds)
