@@ -13,6 +13,37 @@ static class Motor
 
     static int Frames(float f) { return (int)System.Math.Round(f); }
 
+    public static void Escena(string nombre)
+    {
+        Host.Reset();
+        Scenes.Register();
+        Host.LoadScene(nombre);
+        Corre(Paso);
+    }
+
+    public static GameManager Juego(int area = 1, int dificultad = 1)
+    {
+        Host.Reset();
+        Scenes.Register();
+        PlayerPrefs.SetInt("area", area);
+        PlayerPrefs.SetInt("Dificultad", dificultad);
+        Host.LoadScene("Play_Game");
+        Corre(2 * Paso);
+        return GameObject.Find("GameManager").GetComponent<GameManager>();
+    }
+
+    public static void Pulsa(string nombre, string metodo, object argumento)
+    {
+        GameObject.Find(nombre).SendMessage(metodo, argumento);
+        Corre(Paso);
+    }
+
+    public static void Click(string nombre)
+    {
+        GameObject.Find(nombre).SendMessage("OnMouseDown");
+        Corre(Paso);
+    }
+
     public static T Pon<T>(string nombre, float x = 0, float y = 0, float z = 0) where T : Component
     {
         var g = new GameObject(nombre);
