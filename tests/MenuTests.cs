@@ -87,8 +87,8 @@ public class MenuTests
         Assert.Equal(0, QualitySettings.GetQualityLevel());
         Motor.Pulsa("MM", "Boton_Graphics", 4);
         Assert.Equal(4, QualitySettings.GetQualityLevel());
-        Motor.Pulsa("MM", "Boton_OpenURl", "https://example.org/obvivel");
-        Assert.Equal(new[] { "https://example.org/obvivel" }, Host.OpenedURLs);
+        Motor.Pulsa("MM", "Boton_OpenURl", "https://example.org/");
+        Assert.Equal(new[] { "https://example.org/" }, Host.OpenedURLs);
         Assert.False(Host.QuitCalled);
         Motor.Pulsa("MM", "Boton_Quit", 0);
         Assert.True(Host.QuitCalled);
