@@ -14,7 +14,6 @@ namespace UnityEngine
         public float volume = 1;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class AnimationState

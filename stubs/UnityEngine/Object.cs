@@ -55,7 +55,6 @@ namespace UnityEngine
         internal Component Attach(Component c) { c.owner = this; components.Add(c); return c; }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && (transform.parent is null || transform.parent.gameObject.activeInHierarchy); } }
         public void SetActive(bool value) { active = value; }
