@@ -114,7 +114,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E1_cantidad < 1) && (FinE1 == false)) {
+		else if ((E1_cantidad < 1) && (FinE0 == BoolTrue) && (FinE1 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada1A2);
 			FinE1 = true;
@@ -134,7 +134,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E2_cantidad < 1) && (FinE2 == false)) {
+		else if ((E2_cantidad < 1) && (FinE1 == BoolTrue) && (FinE2 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada2A3);
 			FinE2 = true;
@@ -153,7 +153,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E3_cantidad < 1) && (FinE3 == false)) {
+		else if ((E3_cantidad < 1) && (FinE2 == BoolTrue) && (FinE3 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada3A4);
 			FinE3 = true;

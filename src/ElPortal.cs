@@ -33,10 +33,10 @@ public class ElPortal : MonoBehaviour {
 		{
 			
 				UnityEngine.Transform partiVamp = (UnityEngine.Transform) UnityEngine.Object.Instantiate(FX, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
-				// The enemy is kept in a field so the delayed coroutine can still reach it after
-				// the wait. The enemy must carry a SplineAnimator.
+				// The entering enemy is handed to the delayed coroutine, so each enemy gets its own
+				// pt after the wait. The enemy must carry a SplineAnimator.
 				col = collision.gameObject;
-				StartCoroutine_Auto(esperaunpoco());
+				StartCoroutine_Auto(esperaunpoco(col));
 					
 				
 							
@@ -45,7 +45,7 @@ public class ElPortal : MonoBehaviour {
 
 	}
 
-	public virtual IEnumerator esperaunpoco () {
+	public virtual IEnumerator esperaunpoco (UnityEngine.GameObject col) {
 		yield return new WaitForSeconds(0.125f);
 		
 				((SplineAnimator)col.GetComponent(typeof(SplineAnimator))).passedTime = ((SplineAnimator)col.GetComponent(typeof(SplineAnimator))).passedTime + pt;					

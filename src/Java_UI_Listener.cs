@@ -205,6 +205,7 @@ public class Java_UI_Listener : MonoBehaviour
 		}
 		
 		PlayerPrefs.SetInt("area", proximo);
+		Time.timeScale = 1;
 		Application.LoadLevel(Application.loadedLevel);
 	}
 	

@@ -12,8 +12,8 @@ using Boo.Lang.Runtime;
 [global::System.SerializableAttribute()]
 public class MM_Java_UI_Listener : UnityEngine.MonoBehaviour {
     /// <summary>
-    /// Music volume read once at Start; unmute writes this value back, so it restores the volume
-    /// the menu opened with, not any later change to "Musica".
+    /// Music volume read at Start and kept by Volumen at every slider value above 0; unmute writes
+    /// this value back, so it restores the last volume above 0.
     /// </summary>
     public float volumenOriginal;
     public UnityEngine.GameObject volObj;

@@ -126,6 +126,8 @@ public partial class Radio : MonoBehaviour
 
         if (!T3Ready & Tier3 == activo)
         {
+            Tier1_Contenedor.SetActive(false);
+            Tier1_Contenedor_Base.SetActive(false);
             Tier2_Contenedor.SetActive(false);
             Tier2_Contenedor_Base.SetActive(false);
             Tier3_Contenedor.SetActive(true);

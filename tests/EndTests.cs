@@ -112,8 +112,10 @@ public class EndTests
         Assert.False(gm);
         Assert.Equal("120", Texto("Dinero_Text"));
 
+        Motor.Pulsa("Java_UI_listener", "Boton_FastForward", 0);
         Motor.Pulsa("Java_UI_listener", "Boton_Next_Area", 0);
         Motor.Corre(Motor.Paso);
+        Assert.Equal(1, Time.timeScale);
         Assert.Equal(2, PlayerPrefs.GetInt("area"));
         Assert.Equal("150", Texto("Dinero_Text"));
 

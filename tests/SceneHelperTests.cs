@@ -113,12 +113,15 @@ public class SceneHelperTests
         var enemigo = Motor.Pon<SplineAnimator>("Enemigo", 0, 0, 0.5f);
         enemigo.tag = "Enemigo";
         Motor.Esfera(enemigo.gameObject, 0.5f, false);
+        var otro = Motor.Pon<SplineAnimator>("Otro", 0, 0, 0.5f);
+        otro.tag = "Enemigo";
+        Motor.Esfera(otro.gameObject, 0.5f, false);
 
         Motor.Corre(0.1f);
         Assert.Equal(0.5f, GameObject.Find("FX(Clone)").transform.position.z);
         Assert.Equal(0.5f, enemigo.transform.position.z);
         Motor.Corre(0.1f);
-        Assert.Equal(4, enemigo.passedTime);
+        Assert.Equal((4f, 4f), (enemigo.passedTime, otro.passedTime));
         Assert.Equal(4.5f, enemigo.transform.position.z, 3);
     }
 
@@ -143,28 +146,29 @@ public class SceneHelperTests
         Assert.Equal(new Vector3(finalX, 7, finalZ), camara.transform.position);
     }
 
-    [Fact]
-    public void Controlador_OleadasSpawnsItsFourGroupsInTurn()
+    [Theory]
+    [InlineData(2, 1, 1, 1, "E0 0.0,E0 1.1,E1 4.1,E2 7.1,E3 10.2")]
+    [InlineData(3, 0, 1, 2, "E0 0.0,E0 1.1,E0 2.1,E2 7.1,E3 10.2,E3 11.2")]
+    public void Controlador_OleadasSpawnsItsGroupsInTurn(int e0, int e1, int e2, int e3, string llegadas)
     {
         var control = Motor.Pon<Controlador_Oleadas>("Oleadas");
         control.Spline_1 = new GameObject("Spline_1").transform;
         control.Enemigos = new Transform[4];
         for (int i = 0; i < 4; i++) control.Enemigos[i] = Host.Prefab(new GameObject("E" + i) { tag = "E" + i }).transform;
-        control.E0_cantidad = 2; control.E1_cantidad = 1; control.E2_cantidad = 1; control.E3_cantidad = 1;
+        control.E0_cantidad = e0; control.E1_cantidad = e1; control.E2_cantidad = e2; control.E3_cantidad = e3;
         control.E0IntervaloOleada = control.E1IntervaloOleada = control.E2IntervaloOleada = control.E3IntervaloOleada = 1;
-        control.IntervaloOleada0A1 = control.IntervaloOleada1A2 = control.IntervaloOleada2A3 = control.IntervaloOleada3A4 = 1;
-        System.Func<string> cuenta = () => string.Join(",", System.Array.ConvertAll(new[] { "E0", "E1", "E2", "E3" }, g => GameObject.FindGameObjectsWithTag(g).Length));
+        control.IntervaloOleada0A1 = control.IntervaloOleada1A2 = control.IntervaloOleada2A3 = control.IntervaloOleada3A4 = 2;
         Motor.Corre(1);
-        Assert.Equal("0,0,0,0", cuenta());
+        Assert.Empty(GameObject.FindGameObjectsWithTag("E0"));
         PlayerPrefs.SetInt("GameStarted", 1);
-        Motor.Corre(0.5f);
-        Assert.Equal("1,0,0,0", cuenta());
-        Motor.Corre(3);
-        Assert.Equal("2,1,0,0", cuenta());
-        Motor.Corre(2);
-        Assert.Equal("2,1,1,0", cuenta());
-        Motor.Corre(2.5f);
-        Assert.Equal("2,1,1,1", cuenta());
+        var vistas = new System.Collections.Generic.List<string>();
+        for (int f = 1; f <= 15 * 30; f++)
+        {
+            Host.Frame(Motor.Paso);
+            for (int g = 0; g < 4; g++)
+                if (GameObject.FindGameObjectsWithTag("E" + g).Length > vistas.FindAll(v => v.StartsWith("E" + g)).Count) vistas.Add("E" + g + " " + (f * Motor.Paso).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture));
+        }
+        Assert.Equal(llegadas, string.Join(",", vistas));
         Assert.Equal(0, PlayerPrefs.GetInt("GameStarted"));
     }
 }

@@ -128,6 +128,20 @@ public class TowerTests
         Assert.Equal(4, torre.NvsPorSubir);
     }
 
+    [Fact]
+    public void UpgradingPastBothTiersAtOnceShowsOnlyTierThree()
+    {
+        Motor.Juego();
+        var torre = Compra(1);
+        var radio = torre.MiRadio.GetComponent<Radio>();
+        SubeXp(torre, 10, 9);
+
+        Motor.Pulsa("Java_UI_listener", "Boton_Damage", 0);
+        Motor.Corre(1.6f);
+
+        Assert.Equal("False,False,False,False,True,True", Activos(radio.Tier1_Contenedor, radio.Tier1_Contenedor_Base, radio.Tier2_Contenedor, radio.Tier2_Contenedor_Base, radio.Tier3_Contenedor, radio.Tier3_Contenedor_Base));
+    }
+
     static string Activos(params GameObject[] objetos) { return string.Join(",", objetos.Select(o => o.activeSelf)); }
 
     [Theory]
