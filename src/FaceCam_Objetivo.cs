@@ -27,7 +27,7 @@ public class FaceCam_Objetivo : MonoBehaviour {
 		MiVida = MiVidaObjecto.GetComponent<Objetivo_a_Defender>().Vida;
 		var calc = MiVidaObjecto.GetComponent<Objetivo_a_Defender>().Vida / MiVidaMax;
 		Vector3 newSize = MiTrianguloObjecto.transform.localScale;
-		newSize.x = calc;
+		newSize.x = calc * TamX;
 		MiTrianguloObjecto.transform.localScale = newSize;
 		this.transform.rotation = (Camera.main).transform.rotation;
 		MiTrianguloObjecto.GetComponent<Renderer>().material.color = Color.Lerp (redColor, greenColor, MiVida/MiVidaMax);    	

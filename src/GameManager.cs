@@ -166,9 +166,9 @@ public class GameManager : MonoBehaviour {
 			
 			ImWinner = true;
 
-			if (PlayerPrefs.GetInt ("Dificultad") == 1) PlayerPrefs.SetInt ("Block_area", SiguienteNivel);
-			if (PlayerPrefs.GetInt ("Dificultad") == 2) PlayerPrefs.SetInt ("Block_area_Medium", SiguienteNivel);
-			if (PlayerPrefs.GetInt ("Dificultad") == 3) PlayerPrefs.SetInt ("Block_area_Hard", SiguienteNivel);
+			if (PlayerPrefs.GetInt ("Dificultad") == 1 && SiguienteNivel > PlayerPrefs.GetInt ("Block_area")) PlayerPrefs.SetInt ("Block_area", SiguienteNivel);
+			if (PlayerPrefs.GetInt ("Dificultad") == 2 && SiguienteNivel > PlayerPrefs.GetInt ("Block_area_Medium")) PlayerPrefs.SetInt ("Block_area_Medium", SiguienteNivel);
+			if (PlayerPrefs.GetInt ("Dificultad") == 3 && SiguienteNivel > PlayerPrefs.GetInt ("Block_area_Hard")) PlayerPrefs.SetInt ("Block_area_Hard", SiguienteNivel);
 
 		}
 	}

@@ -18,7 +18,7 @@ public class GiraBase : MonoBehaviour {
 
     void Update(){
         
-        RotY = target.rotation.y;
+        RotY = target.eulerAngles.y;
 
         float step = speed * Time.deltaTime;
          

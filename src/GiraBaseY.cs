@@ -19,9 +19,9 @@ public class GiraBaseY : MonoBehaviour {
 
     void Update(){
         
-        RotY = target.rotation.y;
-        RotX = target.rotation.x;
-        RotZ = target.rotation.z;
+        RotY = target.eulerAngles.y;
+        RotX = target.eulerAngles.x;
+        RotZ = target.eulerAngles.z;
 
         Quaternion targetRotation = Quaternion.Euler (target.rotation.x, target.rotation.y, target.rotation.z);
         

@@ -253,6 +253,7 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public IEnumerator AnimDamage (){
+		GameObject RadioSeleccionado = this.RadioSeleccionado;
 		RadioSeleccionado.GetComponent<Radio>().TorreOn = false;
 		GameObject Base = TorreSeleccionada.GetComponent<UI_Torretas>().MiBase;
 		GameObject Silo = Base.GetComponent<Plataforma_Torre>().MiSilo;
@@ -277,6 +278,7 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public IEnumerator AnimDamage2 (){
+		GameObject RadioSeleccionado = this.RadioSeleccionado;
 		RadioSeleccionado.GetComponent<Radio>().TorreOn = false;
 		GameObject Base = TorreSeleccionada.GetComponent<UI_Torretas>().MiBase;
 		GameObject Silo = Base.GetComponent<Plataforma_Torre>().MiSilo;
@@ -1164,7 +1166,9 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public IEnumerator pasatorre (){
+		GameObject Torre = ContenedorTorreSeleccionada;
+		GameObject Base = Objetivo;
 		yield return new WaitForSeconds(0.5f);
-		TorreSeleccionada.GetComponent<UI_Torretas>().MiBase = Objetivo;
+		Torre.GetComponentInChildren<UI_Torretas>().MiBase = Base;
 	}
 }

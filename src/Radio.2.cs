@@ -923,9 +923,9 @@ StartCoroutine(recagaSound());
 
 MuzzleFlashTier2C.Play();
 
-ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
+ReproductorXtra2.GetComponent<AudioSource>().clip = SonidoDisparo;
 
-ReproductorXtra1.GetComponent<AudioSource>().Play();
+ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 StartCoroutine(recagaSound());
 
@@ -954,35 +954,35 @@ StartCoroutine(recagaSound());
 
 MuzzleFlashTier3C.Play();
 
-ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
+ReproductorXtra2.GetComponent<AudioSource>().clip = SonidoDisparo;
 
-ReproductorXtra1.GetComponent<AudioSource>().Play();
+ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 StartCoroutine(recagaSound());
 
 MuzzleFlashTier3D.Play();
 
-ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
+ReproductorXtra3.GetComponent<AudioSource>().clip = SonidoDisparo;
 
-ReproductorXtra1.GetComponent<AudioSource>().Play();
+ReproductorXtra3.GetComponent<AudioSource>().Play();
 
 StartCoroutine(recagaSound());
 
 
 MuzzleFlashTier3E.Play();
 
-ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
+ReproductorXtra4.GetComponent<AudioSource>().clip = SonidoDisparo;
 
-ReproductorXtra1.GetComponent<AudioSource>().Play();
+ReproductorXtra4.GetComponent<AudioSource>().Play();
 
 StartCoroutine(recagaSound());
 
 
 MuzzleFlashTier3F.Play();
 
-ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
+ReproductorXtra5.GetComponent<AudioSource>().clip = SonidoDisparo;
 
-ReproductorXtra1.GetComponent<AudioSource>().Play();
+ReproductorXtra5.GetComponent<AudioSource>().Play();
 
 StartCoroutine(recagaSound());
 				}

@@ -150,7 +150,7 @@ public partial class Radio : MonoBehaviour
                 ((Component)((Radio)(((Component)this).gameObject.GetComponent(typeof(Radio)) as Radio)).bala).transform.Translate((Vector3.forward * Time.deltaTime) * 15);
             }
             else
-            if ((((UI_Torretas)MiTorre.GetComponent(typeof(UI_Torretas))).SoyTorre3 != true))
+            if ((((UI_Torretas)MiTorre.GetComponent(typeof(UI_Torretas))).SoyTorre3 != true) && (((UI_Torretas)MiTorre.GetComponent(typeof(UI_Torretas))).SoyTorre6 != true) && (((UI_Torretas)MiTorre.GetComponent(typeof(UI_Torretas))).SoyTorre9 != true))
             {
                 if (((Radio)(((Component)this).gameObject.GetComponent(typeof(Radio)) as Radio)).bala!=null)
                 {

@@ -164,7 +164,7 @@ public partial class Radio : MonoBehaviour
         if (((Radio)gameObject.GetComponent(typeof(Radio))).Atacando == activo && (Boolean)((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo)
         {
             ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB = Quaternion.LookRotation(((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo.transform.position - ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.position);
-            ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation = Quaternion.Slerp(((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation, ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB, Time.deltaTime * ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta * Time.deltaTime);
+            ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation = Quaternion.Slerp(((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation, ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB, Time.deltaTime * ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta);
             if (!((Radio)gameObject.GetComponent(typeof(Radio))).esperandoCadencia)
                 StartCoroutine(Attack());
         }

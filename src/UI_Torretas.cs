@@ -456,7 +456,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (Yomismo.GetComponent<UI_Torretas>().MiNivel == 10)
         {
-                XPSlider.minValue = 0;
+                XPSlider.minValue = Yomismo.GetComponent<UI_Torretas>().XpParaElNv9;
                 XPSlider.maxValue = Yomismo.GetComponent<UI_Torretas>().XpParaElNv10;
 
             }

@@ -210,6 +210,9 @@ public class BuildTests
         Assert.False(primera.pasando);
         Assert.False(Anillo(primera).enabled);
         Assert.True(Anillo(segunda).enabled);
+        Motor.Corre(0.5f);
+        Assert.Same(Plataforma("Plataforma_1").gameObject, primera.MiBase);
+        Assert.Same(Plataforma("Plataforma_2").gameObject, segunda.MiBase);
     }
 
     static string Info()

@@ -59,10 +59,11 @@ public class EndTests
     [InlineData(2, false, 13, "1,13,21")]
     [InlineData(3, false, 23, "1,11,23")]
     [InlineData(1, true, 2, "1,11,21")]
-    public void WinUnlocksTheNextAreaOfItsDifficultyOnlyAndALossNothing(int dificultad, bool perdida, int siguiente, string bloqueos)
+    [InlineData(1, false, 2, "5,11,21", 5)]
+    public void WinUnlocksTheNextAreaOfItsDifficultyOnlyAndALossNothing(int dificultad, bool perdida, int siguiente, string bloqueos, int desbloqueadas = 1)
     {
         var gm = Motor.Juego(1, dificultad);
-        PlayerPrefs.SetInt("Block_area", 1);
+        PlayerPrefs.SetInt("Block_area", desbloqueadas);
         PlayerPrefs.SetInt("Block_area_Medium", 11);
         PlayerPrefs.SetInt("Block_area_Hard", 21);
         gm.SiguienteNivel = siguiente;

@@ -142,6 +142,24 @@ public class TowerTests
         Assert.Equal("False,False,False,False,True,True", Activos(radio.Tier1_Contenedor, radio.Tier1_Contenedor_Base, radio.Tier2_Contenedor, radio.Tier2_Contenedor_Base, radio.Tier3_Contenedor, radio.Tier3_Contenedor_Base));
     }
 
+    [Fact]
+    public void AnUpgradeEndsOnItsOwnTowerWhenAnotherIsSelectedDuringIt()
+    {
+        Motor.Juego();
+        var torre = Compra(1);
+        var otra = Compra(2, "Plataforma_2").MiRadio.GetComponent<Radio>();
+        var radio = torre.MiRadio.GetComponent<Radio>();
+        Motor.Click("Torreta_1");
+        SubeXp(torre, 10, 4);
+
+        Motor.Pulsa("Java_UI_listener", "Boton_Damage", 0);
+        Motor.Click("Torreta_2");
+        Motor.Corre(1.6f);
+
+        Assert.Equal((true, true), (radio.Tier2, radio.TorreOn));
+        Assert.Equal((false, true), (otra.Tier2, otra.TorreOn));
+    }
+
     static string Activos(params GameObject[] objetos) { return string.Join(",", objetos.Select(o => o.activeSelf)); }
 
     [Theory]
@@ -200,6 +218,21 @@ public class TowerTests
         Assert.False(r1.Atacando);
         Motor.Corre(4);
         Assert.True(Angulo(r1) < 1);
+    }
+
+    [Fact]
+    public void ACannonBulletFliesAsFastAsTheOthers()
+    {
+        Motor.Juego();
+        Torre(6, 10, 0);
+        Enemigo(false, 10, 2);
+        for (int i = 0; i < 30 && Host.Objects("Bala(Clone)").Length == 0; i++) Motor.Corre(Motor.Paso);
+        var bala = Host.Objects("Bala(Clone)")[0].transform;
+        var antes = bala.position;
+
+        Motor.Corre(Motor.Paso);
+
+        Assert.Equal(0, Vector3.Distance(antes + bala.forward * 50 * Motor.Paso, bala.position), 3);
     }
 
     static float Angulo(Radio radio)

@@ -66,6 +66,8 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c) && Alive(c)); }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(string type) { return components.FirstOrDefault(c => Alive(c) && c.GetType().Name == type); }
+        public T GetComponentInChildren<T>() { return (T)(object)ComponentInChildren(typeof(T)); }
+        Component ComponentInChildren(Type type) { return !activeSelf ? null : GetComponent(type) ?? transform.children.Select(c => c.gameObject.ComponentInChildren(type)).FirstOrDefault(c => !(c is null)); }
 
         public static GameObject Find(string name) { return Host.SceneObjects().FirstOrDefault(g => g.name == name); }
         public static GameObject[] FindGameObjectsWithTag(string tag) { return Host.SceneObjects().Where(g => g.tag == tag).ToArray(); }
