@@ -240,7 +240,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraDamage = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelDamage;
 				RadioSeleccionado.GetComponent<Radio>().Danyo = RadioSeleccionado.GetComponent<Radio>().Danyo +subiduraDamage;
-				RadioSeleccionado.GetComponent<Radio>().Danyo = (float)Math.Round((double)RadioSeleccionado.GetComponent<Radio>().Danyo, 2);
+				RadioSeleccionado.GetComponent<Radio>().Danyo = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().Danyo, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
 				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
 					StartCoroutine(AnimDamage());
@@ -309,7 +309,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraCadencia = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelCadencia;
 				RadioSeleccionado.GetComponent<Radio>().Cadencia = RadioSeleccionado.GetComponent<Radio>().Cadencia +subiduraCadencia;
-				RadioSeleccionado.GetComponent<Radio>().Cadencia = (float)Math.Round((double)RadioSeleccionado.GetComponent<Radio>().Cadencia, 2);
+				RadioSeleccionado.GetComponent<Radio>().Cadencia = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().Cadencia, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
 				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
 					StartCoroutine(AnimDamage());
@@ -327,7 +327,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraRadiusXZ = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelRadius;
 				RadioSeleccionado.GetComponent<Radio>().EscalaXZ = RadioSeleccionado.GetComponent<Radio>().EscalaXZ +subiduraRadiusXZ;
-				RadioSeleccionado.GetComponent<Radio>().EscalaXZ = (float)Math.Round((double)RadioSeleccionado.GetComponent<Radio>().EscalaXZ, 2);
+				RadioSeleccionado.GetComponent<Radio>().EscalaXZ = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().EscalaXZ, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
 				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
 					StartCoroutine(AnimDamage());
@@ -343,7 +343,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre1){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre1;
-				Transform Torre1 = (Transform)Instantiate(Torre_1, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre1 = Instantiate(Torre_1, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre1.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -373,7 +373,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre1_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre1_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre1 = (Transform)Instantiate(Torre_1, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre1 = Instantiate(Torre_1, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre1.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -402,7 +402,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre2){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre2;
-				Transform Torre2 = (Transform)Instantiate(Torre_2, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre2 = Instantiate(Torre_2, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre2.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -432,7 +432,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre2_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre2_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre2 = (Transform)Instantiate(Torre_2, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre2 = Instantiate(Torre_2, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre2.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -461,7 +461,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre3){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre3;
-				Transform Torre3 = (Transform)Instantiate(Torre_3, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre3 = Instantiate(Torre_3, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre3.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -491,7 +491,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre3_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre3_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre3 = (Transform)Instantiate(Torre_3, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre3 = Instantiate(Torre_3, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre3.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -520,7 +520,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre4){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre4;
-				Transform Torre4 = (Transform)Instantiate(Torre_4, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre4 = Instantiate(Torre_4, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre4.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -550,7 +550,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre4_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre4_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre4 = (Transform)Instantiate(Torre_4, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre4 = Instantiate(Torre_4, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre4.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -579,7 +579,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre6){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre6;
-				Transform Torre6 = (Transform)Instantiate(Torre_6, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre6 = Instantiate(Torre_6, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre6.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -609,7 +609,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre6_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre6_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre6 = (Transform)Instantiate(Torre_6, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre6 = Instantiate(Torre_6, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre6.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -638,7 +638,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre5){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre5;
-				Transform Torre5 = (Transform)Instantiate(Torre_5, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre5 = Instantiate(Torre_5, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre5.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -668,7 +668,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre5_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre5_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre5 = (Transform)Instantiate(Torre_5, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre5 = Instantiate(Torre_5, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre5.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -697,7 +697,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre7){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre7;
-				Transform Torre7 = (Transform)Instantiate(Torre_7, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre7 = Instantiate(Torre_7, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre7.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -727,7 +727,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre7_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre7_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre7 = (Transform)Instantiate(Torre_7, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre7 = Instantiate(Torre_7, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre7.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -756,7 +756,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre8){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre8;
-				Transform Torre8 = (Transform)Instantiate(Torre_8, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre8 = Instantiate(Torre_8, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre8.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -786,7 +786,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre8_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre8_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre8 = (Transform)Instantiate(Torre_8, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre8 = Instantiate(Torre_8, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre8.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -815,7 +815,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre9){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre9;
-				Transform Torre9 = (Transform)Instantiate(Torre_9, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre9 = Instantiate(Torre_9, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre9.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -845,7 +845,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre9_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre9_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre9 = (Transform)Instantiate(Torre_9, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre9 = Instantiate(Torre_9, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre9.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -874,7 +874,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre10){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre10;
-				Transform Torre10 = (Transform)Instantiate(Torre_10, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre10 = Instantiate(Torre_10, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre10.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -904,7 +904,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre10_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre10_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre10 = (Transform)Instantiate(Torre_10, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre10 = Instantiate(Torre_10, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre10.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -933,7 +933,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre11){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre11;
-				Transform Torre11 = (Transform)Instantiate(Torre_11, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre11 = Instantiate(Torre_11, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre11.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -963,7 +963,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre11_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre11_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre11 = (Transform)Instantiate(Torre_11, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre11 = Instantiate(Torre_11, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre11.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -992,7 +992,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre12){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre12;
-				Transform Torre12 = (Transform)Instantiate(Torre_12, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre12 = Instantiate(Torre_12, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre12.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -1022,7 +1022,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre12_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre12_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre12 = (Transform)Instantiate(Torre_12, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre12 = Instantiate(Torre_12, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre12.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -1051,7 +1051,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre13){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre13;
-				Transform Torre13 = (Transform)Instantiate(Torre_13, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre13 = Instantiate(Torre_13, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre13.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -1081,7 +1081,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre13_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre13_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre13 = (Transform)Instantiate(Torre_13, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre13 = Instantiate(Torre_13, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre13.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -1110,7 +1110,7 @@ public class Java_UI_Listener : MonoBehaviour
 		if(  cero == 0){
 			if(  MiDinero >= GameManagerr.GetComponent<GameManager>().PrecioTorre14){
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero -GameManagerr.GetComponent<GameManager>().PrecioTorre14;
-				Transform Torre14 = (Transform)Instantiate(Torre_14, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre14 = Instantiate(Torre_14, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre14.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;
@@ -1140,7 +1140,7 @@ public class Java_UI_Listener : MonoBehaviour
 			if(  MiDineroObviVel >= GameManagerr.GetComponent<GameManager>().PrecioTorre14_ObviVel){
 				GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL = GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL -GameManagerr.GetComponent<GameManager>().PrecioTorre14_ObviVel;
 				PlayerPrefs.SetInt("Obvivel_Coins", GameManagerr.GetComponent<GameManager>().Dinero_OBVIVEL);
-				Transform Torre14 = (Transform)Instantiate(Torre_14, ElAnclaje.position, ElAnclaje.rotation);
+				Transform Torre14 = Instantiate(Torre_14, ElAnclaje.position, ElAnclaje.rotation);
 				ContenedorTorreSeleccionada = Torre14.gameObject;
 				ElAnclaje = null;
 				Objetivo.GetComponent<Plataforma_Torre>().ToyLibre = false;

@@ -119,10 +119,10 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         yield return new WaitForSeconds(2);
         UnityEngine.Transform Siguiente_Ruta1 = null;
         // Ground and aerial route copies are placed at this object's position and rotation.
-        Siguiente_Ruta1 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.ContenedorSRS, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).position, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).rotation)));
+        Siguiente_Ruta1 = UnityEngine.Object.Instantiate(this.ContenedorSRS, this.transform.position, this.transform.rotation);
         ((Destroy_en)Siguiente_Ruta1.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
         UnityEngine.Transform Siguiente_RutaAerea = null;
-        Siguiente_RutaAerea = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.ContenedorSRA, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).position, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).rotation)));
+        Siguiente_RutaAerea = UnityEngine.Object.Instantiate(this.ContenedorSRA, this.transform.position, this.transform.rotation);
         ((Destroy_en)Siguiente_RutaAerea.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorridoAereo;
         // Clearing the flag here lets cycles overlap: with Doble_Camino on and esperaSRS_a_b of 3,
         // the second cycle spawns at about 4 s, before the first cycle's ContenedorSRS_b copy at 5
@@ -133,7 +133,7 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         if (RuntimeServices.EqualityOperator(this.Doble_Camino, tursi)) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
             UnityEngine.Transform Siguiente_Ruta_camino = null;
-            Siguiente_Ruta_camino = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.ContenedorSRS_b, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).position, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).rotation)));
+            Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_b_PT;
         }
@@ -142,11 +142,11 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         if (RuntimeServices.EqualityOperator(this.Triple_Camino, tursi)) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
             UnityEngine.Transform Siguiente_Ruta_camino = null;
-            Siguiente_Ruta_camino = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.ContenedorSRS_a, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).position, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).rotation)));
+            Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_a, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_a_PT;
             UnityEngine.Transform Siguiente_Ruta_camino1 = null;
-            Siguiente_Ruta_camino1 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.ContenedorSRS_b, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).position, ((UnityEngine.Transform)RuntimeServices.GetProperty(this, "transform")).rotation)));
+            Siguiente_Ruta_camino1 = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino1.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino1.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_b_PT;
         }

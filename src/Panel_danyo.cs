@@ -35,11 +35,11 @@ public class Panel_danyo : UnityEngine.MonoBehaviour {
             // starts a second calculos, and both coroutines then write temp's alpha until the
             // older one finishes.
             this.Disparo = false;
-            this.temp = ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color;
-            this.temp2 = ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color;
+            this.temp = this.LaImagen.color;
+            this.temp2 = this.LaImagen.color;
             // Only alpha changes; the RGB comes from however the Image was set up.
             this.temp.a = 0.5f;
-            ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+            this.LaImagen.color = this.temp;
             this.StartCoroutine(this.calculos());
         }
     }
@@ -48,34 +48,34 @@ public class Panel_danyo : UnityEngine.MonoBehaviour {
         // 0, so the fade lasts about 0.5 s, subject to frame timing.
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.45f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.4f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.35f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.3f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.25f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.2f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.15f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.1f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0.05f;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
         yield return new WaitForSeconds(0.05f);
         this.temp.a = 0;
-        ((UnityEngine.UI.Graphic)(((UnityEngine.UI.Graphic)this.LaImagen))).color = this.temp;
+        this.LaImagen.color = this.temp;
     }
     public virtual void Main() {
     }

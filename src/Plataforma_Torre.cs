@@ -34,11 +34,11 @@ public class Plataforma_Torre : UnityEngine.MonoBehaviour {
         // field that fails on use.
         this.JUL = UnityEngine.GameObject.Find("Java_UI_listener");
         this.InfoPanel = UnityEngine.GameObject.Find("Panel_Info_Torre");
-        this.animator = ((UnityEngine.Animator)(this.InfoPanel.GetComponent<UnityEngine.Animator>()));
+        this.animator = this.InfoPanel.GetComponent<UnityEngine.Animator>();
         this.InfoPanelTorre = UnityEngine.GameObject.Find("Panel_Info");
-        this.animatorB = ((UnityEngine.Animator)(this.InfoPanelTorre.GetComponent<UnityEngine.Animator>()));
+        this.animatorB = this.InfoPanelTorre.GetComponent<UnityEngine.Animator>();
         this.Compra_Torre = UnityEngine.GameObject.Find("Panel_Compra_Torre");
-        this.animatorC = ((UnityEngine.Animator)(this.Compra_Torre.GetComponent<UnityEngine.Animator>()));
+        this.animatorC = this.Compra_Torre.GetComponent<UnityEngine.Animator>();
         this.GManager = UnityEngine.GameObject.Find("GameManager");
     }
     public virtual void Update() {

@@ -29,7 +29,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0;
-clone0 = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone0 = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone0;
 	
 	anim = CannonAnim.GetComponent<Animation>();
@@ -54,7 +54,7 @@ GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone0A;
-clone0A = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone0A = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone0A;
 
 anim = CannonAnimB.GetComponent<Animation>();
@@ -71,7 +71,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone0B;
-clone0B = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone0B = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone0B;
 
 anim = CannonAnimB.GetComponent<Animation>();
@@ -89,7 +89,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0C;
-clone0C = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone0C = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone0C;
 
 anim = CannonAnimB.GetComponent<Animation>();
@@ -111,7 +111,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0AA;
-clone0AA = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone0AA = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone0AA;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -127,7 +127,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone0BB;
-clone0BB = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone0BB = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone0BB;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -145,7 +145,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0CC;
-clone0CC = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone0CC = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone0CC;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -163,7 +163,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0CD;
-clone0CD = (Transform)Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
+clone0CD = Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
 GetComponent<Radio>().bala = clone0CD;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -181,7 +181,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0CE;
-clone0CE = (Transform)Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
+clone0CE = Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
 GetComponent<Radio>().bala = clone0CE;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -199,7 +199,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone0CF;
-clone0CF = (Transform)Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
+clone0CF = Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
 GetComponent<Radio>().bala = clone0CF;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -335,7 +335,7 @@ TiempoSonidoRecarga = 2.5f;
 StartCoroutine(recagaSound());
 
 Transform clone3;
-clone3 = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone3 = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone3;
 				}
 				
@@ -357,7 +357,7 @@ TiempoSonidoRecarga = 2.5f;
 StartCoroutine(recagaSound());
 
 Transform clone3A;
-clone3A = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone3A = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone3A;
 
 yield return new WaitForSeconds (0.2f);
@@ -370,7 +370,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3B;
-clone3B = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone3B = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala2 = clone3B;
 
 yield return new WaitForSeconds (0.2f);
@@ -383,7 +383,7 @@ ReproductorXtra3.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3C;
-clone3C = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone3C = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala3 = clone3C;
 
 				}
@@ -402,7 +402,7 @@ TiempoSonidoRecarga = 2.5f;
 StartCoroutine(recagaSound());
 
 Transform clone3AA;
-clone3AA = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone3AA = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone3AA;
 
 yield return new WaitForSeconds (0.1f);
@@ -415,7 +415,7 @@ ReproductorXtra3.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3BB;
-clone3BB = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone3BB = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala2 = clone3BB;
 
 yield return new WaitForSeconds (0.1f);
@@ -428,7 +428,7 @@ ReproductorXtra4.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3CC;
-clone3CC = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone3CC = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala3 = clone3CC;
 
 yield return new WaitForSeconds (0.1f);
@@ -441,7 +441,7 @@ ReproductorXtra5.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3CD;
-clone3CD = (Transform)Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
+clone3CD = Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
 GetComponent<Radio>().bala4 = clone3CD;
 
 yield return new WaitForSeconds (0.1f);
@@ -454,7 +454,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3CE;
-clone3CE = (Transform)Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
+clone3CE = Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
 GetComponent<Radio>().bala5 = clone3CE;
 
 yield return new WaitForSeconds (0.1f);
@@ -467,7 +467,7 @@ ReproductorXtra.GetComponent<AudioSource>().Play();
 
 TiempoSonidoRecarga = 2.5f;
 Transform clone3CF;
-clone3CF = (Transform)Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
+clone3CF = Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
 GetComponent<Radio>().bala6 = clone3CF;
 
 				}
@@ -731,7 +731,7 @@ GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6;
-clone6 = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone6 = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone6;
 
 	anim = CannonAnim.GetComponent<Animation>();
@@ -755,7 +755,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone6A;
-clone6A = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone6A = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone6A;
 
 MuzzleFlashTier2B.Play();
@@ -768,7 +768,7 @@ StartCoroutine(recagaSound());
 
 
 Transform clone6B;
-clone6B = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone6B = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala2 = clone6B;
 
 MuzzleFlashTier2C.Play();
@@ -780,7 +780,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6C;
-clone6C = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone6C = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala3 = clone6C;
 
 anim = CannonAnimB.GetComponent<Animation>();
@@ -800,7 +800,7 @@ GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6A;
-clone6A = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone6A = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone6A;
 
 
@@ -815,7 +815,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6B;
-clone6B = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone6B = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala2 = clone6B;
 
 
@@ -829,7 +829,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6C;
-clone6C = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone6C = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala3 = clone6C;
 
 
@@ -844,7 +844,7 @@ ReproductorXtra3.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6D;
-clone6D = (Transform)Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
+clone6D = Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
 GetComponent<Radio>().bala4 = clone6D;
 
 
@@ -858,7 +858,7 @@ ReproductorXtra4.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6E;
-clone6E = (Transform)Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
+clone6E = Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
 GetComponent<Radio>().bala5 = clone6E;
 
 
@@ -873,7 +873,7 @@ ReproductorXtra5.GetComponent<AudioSource>().Play();
 StartCoroutine(recagaSound());
 
 Transform clone6F;
-clone6F = (Transform)Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
+clone6F = Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
 GetComponent<Radio>().bala6 = clone6F;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -1001,7 +1001,7 @@ yield return new WaitForSeconds (0.1f);
 MuzzleFlash.Play();
 
 Transform clone8;
-clone8 = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8 = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8;
 
 yield return new WaitForSeconds (0.1f);
@@ -1009,7 +1009,7 @@ MuzzleFlash.Play();
 
 
 Transform clone8b;
-clone8b = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8b = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8b;
 
 yield return new WaitForSeconds (0.1f);
@@ -1017,7 +1017,7 @@ MuzzleFlash.Play();
 
 
 Transform clone8c;
-clone8c = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8c = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8c;
 
 yield return new WaitForSeconds (0.1f);
@@ -1025,7 +1025,7 @@ MuzzleFlash.Play();
 
 
 Transform clone8d;
-clone8d = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8d = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8d;
 
 yield return new WaitForSeconds (0.1f);
@@ -1033,7 +1033,7 @@ MuzzleFlash.Play();
 
 
 Transform clone8e;
-clone8e = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8e = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8e;
 
 yield return new WaitForSeconds (0.1f);
@@ -1041,7 +1041,7 @@ MuzzleFlash.Play();
 
 
 Transform clone8f;
-clone8f = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone8f = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone8f;
 
 
@@ -1063,17 +1063,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A;
-clone8T2A = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A;
 
 
 Transform clone8T2B;
-clone8T2B = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B;
 
 
 Transform clone8T2C;
-clone8T2C = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C;
 
 
@@ -1083,17 +1083,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A2;
-clone8T2A2 = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A2 = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A2;
 
 
 Transform clone8T2B2;
-clone8T2B2 = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B2 = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B2;
 
 
 Transform clone8T2C2;
-clone8T2C2 = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C2 = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C2;
 
 
@@ -1103,17 +1103,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A3;
-clone8T2A3 = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A3 = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A3;
 
 
 Transform clone8T2B3;
-clone8T2B3 = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B3 = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B3;
 
 
 Transform clone8T2C3;
-clone8T2C3 = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C3 = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C3;
 
 
@@ -1123,17 +1123,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A4;
-clone8T2A4 = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A4 = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A4;
 
 
 Transform clone8T2B4;
-clone8T2B4 = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B4 = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B4;
 
 
 Transform clone8T2C4;
-clone8T2C4 = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C4 = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C4;
 
 
@@ -1143,17 +1143,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A5;
-clone8T2A5 = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A5 = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A5;
 
 
 Transform clone8T2B5;
-clone8T2B5 = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B5 = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B5;
 
 
 Transform clone8T2C5;
-clone8T2C5 = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C5 = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C5;
 
 
@@ -1163,17 +1163,17 @@ MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
 
 Transform clone8T2A6;
-clone8T2A6 = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone8T2A6 = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone8T2A6;
 
 
 Transform clone8T2B6;
-clone8T2B6 = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone8T2B6 = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala = clone8T2B6;
 
 
 Transform clone8T2C6;
-clone8T2C6 = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone8T2C6 = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala = clone8T2C6;
 
 
@@ -1196,15 +1196,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T3A;
-clone8T3A = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T3A = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T3A;
 
 Transform clone8T3B;
-clone8T3B = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T3B = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T3B;
 
 Transform clone8T3C;
-clone8T3C = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T3C = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T3C;
 
 
@@ -1217,15 +1217,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T3A2;
-clone8T3A2 = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T3A2 = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T3A2;
 
 Transform clone8T3B2;
-clone8T3B2 = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T3B2 = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T3B2;
 
 Transform clone8T3C2;
-clone8T3C2 = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T3C2 = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T3C2;
 
 
@@ -1238,15 +1238,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T3A3;
-clone8T3A3 = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T3A3 = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T3A3;
 
 Transform clone8T3B3;
-clone8T3B3 = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T3B3 = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T3B3;
 
 Transform clone8T3C3;
-clone8T3C3 = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T3C3 = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T3C3;
 
 
@@ -1259,15 +1259,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T4A4;
-clone8T4A4 = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T4A4 = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T4A4;
 
 Transform clone8T4B4;
-clone8T4B4 = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T4B4 = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T4B4;
 
 Transform clone8T4C4;
-clone8T4C4 = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T4C4 = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T4C4;
 
 
@@ -1280,15 +1280,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T5A5;
-clone8T5A5 = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T5A5 = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T5A5;
 
 Transform clone8T5B5;
-clone8T5B5 = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T5B5 = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T5B5;
 
 Transform clone8T5C5;
-clone8T5C5 = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T5C5 = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T5C5;
 
 
@@ -1301,15 +1301,15 @@ MuzzleFlashTier3E.Play();
 MuzzleFlashTier3F.Play();
 
 Transform clone8T6A6;
-clone8T6A6 = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone8T6A6 = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone8T6A6;
 
 Transform clone8T6B6;
-clone8T6B6 = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone8T6B6 = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala = clone8T6B6;
 
 Transform clone8T6C6;
-clone8T6C6 = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone8T6C6 = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala = clone8T6C6;
 
 
@@ -1339,7 +1339,7 @@ GetComponent<AudioSource>().clip = SonidoDisparo;
 GetComponent<AudioSource>().Play();
 
 Transform clone9;
-clone9 = (Transform)Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
+clone9 = Instantiate (Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
 GetComponent<Radio>().bala = clone9;
 
 	anim = CannonAnim.GetComponent<Animation>();
@@ -1359,7 +1359,7 @@ GetComponent<AudioSource>().clip = SonidoDisparo;
 GetComponent<AudioSource>().Play();
 
 Transform clone9T2A;
-clone9T2A = (Transform)Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
+clone9T2A = Instantiate (Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
 GetComponent<Radio>().bala = clone9T2A;
 
 anim = CannonAnimB.GetComponent<Animation>();
@@ -1375,7 +1375,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T2B;
-clone9T2B = (Transform)Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
+clone9T2B = Instantiate (Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
 GetComponent<Radio>().bala2 = clone9T2B;
 
 
@@ -1388,7 +1388,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T2C;
-clone9T2C = (Transform)Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
+clone9T2C = Instantiate (Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
 GetComponent<Radio>().bala3 = clone9T2C;
 
 				}
@@ -1403,7 +1403,7 @@ GetComponent<AudioSource>().clip = SonidoDisparo;
 GetComponent<AudioSource>().Play();
 
 Transform clone9T3A;
-clone9T3A = (Transform)Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
+clone9T3A = Instantiate (Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
 GetComponent<Radio>().bala = clone9T3A;
 
 anim = CannonAnimC.GetComponent<Animation>();
@@ -1418,7 +1418,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T3B;
-clone9T3B = (Transform)Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
+clone9T3B = Instantiate (Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
 GetComponent<Radio>().bala2 = clone9T3B;
 
 
@@ -1431,7 +1431,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T3C;
-clone9T3C = (Transform)Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
+clone9T3C = Instantiate (Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
 GetComponent<Radio>().bala3 = clone9T3C;
 
 
@@ -1445,7 +1445,7 @@ ReproductorXtra3.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T3D;
-clone9T3D = (Transform)Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
+clone9T3D = Instantiate (Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
 GetComponent<Radio>().bala4 = clone9T3D;
 
 
@@ -1458,7 +1458,7 @@ ReproductorXtra4.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T3E;
-clone9T3E = (Transform)Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
+clone9T3E = Instantiate (Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
 GetComponent<Radio>().bala5 = clone9T3E;
 
 
@@ -1471,7 +1471,7 @@ ReproductorXtra5.GetComponent<AudioSource>().Play();
 
 
 Transform clone9T3F;
-clone9T3F = (Transform)Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
+clone9T3F = Instantiate (Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
 GetComponent<Radio>().bala6 = clone9T3F;
 
 				}

@@ -161,7 +161,7 @@ public partial class Radio : MonoBehaviour
         else if (((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta != ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorretaInicial)
             ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta = ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorretaInicial;
 
-        if (((Radio)gameObject.GetComponent(typeof(Radio))).Atacando == activo && (Boolean)((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo)
+        if (((Radio)gameObject.GetComponent(typeof(Radio))).Atacando == activo && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo)
         {
             ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB = Quaternion.LookRotation(((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo.transform.position - ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.position);
             ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation = Quaternion.Slerp(((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation, ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB, Time.deltaTime * ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta);

@@ -21,7 +21,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
 
@@ -38,7 +38,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -52,7 +52,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala2;
 
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -65,7 +65,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala3;
 
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -82,7 +82,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -94,7 +94,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala2;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -106,7 +106,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala3;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -118,7 +118,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
                 GetComponent<Radio>().bala = bala4;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -130,7 +130,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
                 GetComponent<Radio>().bala = bala5;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -142,7 +142,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
                 GetComponent<Radio>().bala = bala6;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -245,7 +245,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala;
             };
 
@@ -260,7 +260,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 //---------------
                 yield return new WaitForSeconds(0.2f);
@@ -271,7 +271,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //---------------
                 yield return new WaitForSeconds(0.2f);
@@ -282,7 +282,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
             };
             
@@ -298,7 +298,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 //----------
                 yield return new WaitForSeconds(0.1f);
@@ -309,7 +309,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -320,7 +320,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -331,7 +331,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
                 GetComponent<Radio>().bala4 = bala4;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -342,7 +342,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
                 GetComponent<Radio>().bala5 = bala5;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -353,7 +353,7 @@ public partial class Radio : MonoBehaviour
                 TiempoSonidoRecarga = 2.5f;
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
                 GetComponent<Radio>().bala6 = bala6;
             }
         };
@@ -510,7 +510,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 anim = CannonAnim.GetComponent<Animation>();
                 CannonAnim.GetComponent<Animation>().Play();
@@ -526,7 +526,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 //----------------
                 MuzzleFlashTier2B.Play();
@@ -535,7 +535,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //----------------
                 MuzzleFlashTier2C.Play();
@@ -544,7 +544,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
                 //----------------
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -561,7 +561,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 //-------------------
                 MuzzleFlashTier3B.Play();
@@ -570,7 +570,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //-----------------
                 MuzzleFlashTier3C.Play();
@@ -579,7 +579,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
                 //-----------------
                 MuzzleFlashTier3D.Play();
@@ -588,7 +588,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
                 GetComponent<Radio>().bala4 = bala4;
                 //-----------------
                 MuzzleFlashTier3E.Play();
@@ -597,7 +597,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
                 GetComponent<Radio>().bala5 = bala5;
                 //-------------------
                 MuzzleFlashTier3F.Play();
@@ -606,7 +606,7 @@ public partial class Radio : MonoBehaviour
                 StartCoroutine(recagaSound());
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
                 GetComponent<Radio>().bala6 = bala6;
                 //------------------
                 anim = CannonAnimC.GetComponent<Animation>();
@@ -692,37 +692,37 @@ public partial class Radio : MonoBehaviour
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala1;
-                bala1 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala1 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala1;
 
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala2;
 
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala3;
 
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala4;
 
                 yield return new WaitForSeconds(0.1f);
                 MuzzleFlash.Play();
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala5;
 
                 anim = CannonAnim.GetComponent<Animation>();
@@ -739,15 +739,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier2C.Play();
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala2;
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala3;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -756,15 +756,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier2C.Play();
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala4;
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala5;
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala6;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -773,15 +773,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier2C.Play();
 
                 Transform bala7;
-                bala7 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala7 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala7;
 
                 Transform bala8;
-                bala8 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala8 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala8;
 
                 Transform bala9;
-                bala9 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala9 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala9;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -790,15 +790,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier2C.Play();
 
                 Transform bala10;
-                bala10 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala10 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala10;
 
                 Transform bala11;
-                bala11 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala11 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala11;
 
                 Transform bala12;
-                bala12 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala12 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala12;
                 //-----------
                 yield return new WaitForSeconds(0.1f);
@@ -807,15 +807,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier2C.Play();
 
                 Transform bala13;
-                bala13 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala13 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala13;
 
                 Transform bala14;
-                bala14 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala14 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala = bala14;
 
                 Transform bala15;
-                bala15 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala15 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala = bala15;
                 //-----------
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -835,15 +835,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier3F.Play();
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala2;
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala3;
                 //-------------------
                 yield return new WaitForSeconds(0.1f);
@@ -855,15 +855,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier3F.Play();
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala4;
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala5;
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala6;
                 //-------------------
                 yield return new WaitForSeconds(0.1f);
@@ -875,15 +875,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier3F.Play();
 
                 Transform bala7;
-                bala7 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala7 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala7;
 
                 Transform bala8;
-                bala8 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala8 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala8;
 
                 Transform bala9;
-                bala9 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala9 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala9;
                 //------------------------
                 yield return new WaitForSeconds(0.1f);
@@ -895,15 +895,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier3F.Play();
 
                 Transform bala10;
-                bala10 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala10 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala10;
 
                 Transform bala11;
-                bala11 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala11 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala11;
 
                 Transform bala12;
-                bala12 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala12 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala12;
                 //----------------------
                 yield return new WaitForSeconds(0.1f);
@@ -915,15 +915,15 @@ public partial class Radio : MonoBehaviour
                 MuzzleFlashTier3F.Play();
 
                 Transform bala13;
-                bala13 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala13 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala13;
 
                 Transform bala14;
-                bala14 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala14 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala = bala14;
 
                 Transform bala15;
-                bala15 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala15 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala = bala15;
                 //----------------------
                 
@@ -946,7 +946,7 @@ public partial class Radio : MonoBehaviour
 
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, Posicioncanon.transform.position, Posicioncanon.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 anim = CannonAnim.GetComponent<Animation>();
@@ -962,7 +962,7 @@ public partial class Radio : MonoBehaviour
                 GetComponent<AudioSource>().Play();
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2A.transform.position, PosicioncanonTier2A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
 
                 anim = CannonAnimB.GetComponent<Animation>();
@@ -974,7 +974,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra1.GetComponent<AudioSource>().Play();
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2B.transform.position, PosicioncanonTier2B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //---------------
                 yield return new WaitForSeconds(0.2f);
@@ -983,7 +983,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra2.GetComponent<AudioSource>().Play();
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier2C.transform.position, PosicioncanonTier2C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
             };
 
@@ -996,7 +996,7 @@ public partial class Radio : MonoBehaviour
                 GetComponent<AudioSource>().Play();
 
                 Transform bala;
-                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation) as Transform;
+                bala = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3A.transform.position, PosicioncanonTier3A.transform.rotation);
                 GetComponent<Radio>().bala = bala;
                 anim = CannonAnimC.GetComponent<Animation>();
                 CannonAnimC.GetComponent<Animation>().Play();
@@ -1007,7 +1007,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra1.GetComponent<AudioSource>().Play();
 
                 Transform bala2;
-                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation) as Transform;
+                bala2 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3B.transform.position, PosicioncanonTier3B.transform.rotation);
                 GetComponent<Radio>().bala2 = bala2;
                 //---------------------
                 yield return new WaitForSeconds(0.1f);
@@ -1016,7 +1016,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra2.GetComponent<AudioSource>().Play();
 
                 Transform bala3;
-                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation) as Transform;
+                bala3 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3C.transform.position, PosicioncanonTier3C.transform.rotation);
                 GetComponent<Radio>().bala3 = bala3;
                 //---------------------
                 yield return new WaitForSeconds(0.1f);
@@ -1025,7 +1025,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra3.GetComponent<AudioSource>().Play();
 
                 Transform bala4;
-                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation) as Transform;
+                bala4 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3D.transform.position, PosicioncanonTier3D.transform.rotation);
                 GetComponent<Radio>().bala4 = bala4;
                 //---------------------
                 yield return new WaitForSeconds(0.1f);
@@ -1034,7 +1034,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra4.GetComponent<AudioSource>().Play();
 
                 Transform bala5;
-                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation) as Transform;
+                bala5 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3E.transform.position, PosicioncanonTier3E.transform.rotation);
                 GetComponent<Radio>().bala5 = bala5;
                 //---------------------
                 yield return new WaitForSeconds(0.1f);
@@ -1043,7 +1043,7 @@ public partial class Radio : MonoBehaviour
                 ReproductorXtra5.GetComponent<AudioSource>().Play();
 
                 Transform bala6;
-                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation) as Transform;
+                bala6 = UnityEngine.Object.Instantiate(Municion, PosicioncanonTier3F.transform.position, PosicioncanonTier3F.transform.rotation);
                 GetComponent<Radio>().bala6 = bala6;
             }
         };

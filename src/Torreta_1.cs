@@ -32,7 +32,7 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
         float q = this.transform.rotation.y;
         // OverlapSphere returns every collider on the masked layers within Alcanze; if nothing is
         // in range the loop body never runs, and ObjetivoOn and Objetivo keep their last values.
-        UnityEngine.Collider[] hits = UnityEngine.Physics.OverlapSphere(pos, this.Alcanze, ((int)this.mask));
+        UnityEngine.Collider[] hits = UnityEngine.Physics.OverlapSphere(pos, this.Alcanze, this.mask);
         int s_1 = 0;
         UnityEngine.Collider[] s_2 = hits;
         int s_0 = s_2.Length;
