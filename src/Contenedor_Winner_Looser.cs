@@ -21,9 +21,8 @@ public class Contenedor_Winner_Looser : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool YesIsTrue = true;
-		if (((GameManager) GManager.GetComponent(typeof(GameManager))).ImLooser == YesIsTrue) MenuLooser.SetActive(true);
-		if (((GameManager) GManager.GetComponent(typeof(GameManager))).ImWinner == YesIsTrue) MenuWinner.SetActive(true);
+		if (((GameManager) GManager.GetComponent(typeof(GameManager))).ImLooser == true) MenuLooser.SetActive(true);
+		if (((GameManager) GManager.GetComponent(typeof(GameManager))).ImWinner == true) MenuWinner.SetActive(true);
 	}
 	
 	public virtual void Main () {

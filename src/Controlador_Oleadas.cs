@@ -52,7 +52,6 @@ public class Controlador_Oleadas : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool BoolTrue = true;
 		int PlayerGameStarted = UnityEngine.PlayerPrefs.GetInt("GameStarted");
 	
 		// The stored value is cleared at once so the start is consumed here, and unasolavez keeps
@@ -65,7 +64,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		
 		// Clearing the field right after starting the coroutine allows exactly one run for each
 		// time the field is set to true.
-		if (GameStarted == BoolTrue) {
+		if (GameStarted == true) {
 			StartCoroutine_Auto(Instanciador());	
 			GameStarted = false;	
 		}
@@ -73,8 +72,6 @@ public class Controlador_Oleadas : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator Instanciador () {
-		bool BoolTrue = true;
-		
 		
 		//---1
 		if (E0_cantidad >= 1) {	  
@@ -102,7 +99,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		
 		//---2		
 		
-		if ((E1_cantidad >= 1) && (FinE0 == BoolTrue)) {	  
+		if ((E1_cantidad >= 1) && (FinE0 == true)) {	  
 			
 			// Each later group spawns only after the previous group's Fin flag is set, and then
 			// follows the same count, spacing and gap pattern.
@@ -114,7 +111,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E1_cantidad < 1) && (FinE0 == BoolTrue) && (FinE1 == false)) {
+		else if ((E1_cantidad < 1) && (FinE0 == true) && (FinE1 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada1A2);
 			FinE1 = true;
@@ -124,7 +121,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		//---3
 		
 		
-		if ((E2_cantidad >= 1) && (FinE1 == BoolTrue)) {	  
+		if ((E2_cantidad >= 1) && (FinE1 == true)) {	  
 			
 			UnityEngine.Transform Enemigo_3 = UnityEngine.Object.Instantiate(Enemigos[2], Spline_1.position, Spline_1.rotation);
 			E2_cantidad--;
@@ -134,7 +131,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E2_cantidad < 1) && (FinE1 == BoolTrue) && (FinE2 == false)) {
+		else if ((E2_cantidad < 1) && (FinE1 == true) && (FinE2 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada2A3);
 			FinE2 = true;
@@ -143,7 +140,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		
 		//---4		
 		
-		if ((E3_cantidad >= 1) && (FinE2 == BoolTrue)) {	  
+		if ((E3_cantidad >= 1) && (FinE2 == true)) {	  
 			
 			UnityEngine.Transform Enemigo_4 = UnityEngine.Object.Instantiate(Enemigos[3], Spline_1.position, Spline_1.rotation);
 			E3_cantidad--;
@@ -153,7 +150,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			GameStarted = true;
 					
 		}
-		else if ((E3_cantidad < 1) && (FinE2 == BoolTrue) && (FinE3 == false)) {
+		else if ((E3_cantidad < 1) && (FinE2 == true) && (FinE3 == false)) {
 			
 			yield return new WaitForSeconds(IntervaloOleada3A4);
 			FinE3 = true;

@@ -149,14 +149,13 @@ public class Enemigo : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool go = true;
 
-		if (BajoAtake == go && Vida > 0) {
+		if (BajoAtake == true && Vida > 0) {
 			BajoAtake = false;
 			CalcDanyos ();
 		}
 
-		if (pasavida == go) healthSlider.value = Vida;
+		if (pasavida == true) healthSlider.value = Vida;
 	
 	}
 
@@ -200,42 +199,41 @@ public class Enemigo : MonoBehaviour {
 
 	public virtual void CalcDanyos(){
 
-		bool si = true;
 		float danyo1;
 		danyo1 = Danyo - Armadura;
 
-		if (DanyoTipoBalas == si) {
+		if (DanyoTipoBalas == true) {
 
 			calc2 = danyo1 - ResistenciaBalas;
 			DanyoTipoBalas = false;
 		} 
 
-		if (DanyoTipoExplosivo == si){
+		if (DanyoTipoExplosivo == true){
 			
 			calc2 = danyo1 - ResistenciaExplosivo;
 			DanyoTipoExplosivo = false;
 			
 		}
 
-		if (DanyoTipoFuego == si) {
+		if (DanyoTipoFuego == true) {
 
 			calc2 = danyo1 - ResistenciaFuego;
 			DanyoTipoFuego = false;
 		} 
 
-		if (DanyoTipoQuimico == si) {
+		if (DanyoTipoQuimico == true) {
 
 			calc2 = danyo1 - ResistenciaQuimica;
 			DanyoTipoQuimico = false;
 		} 
 
-		if (DanyoTipoElectrico == si) {
+		if (DanyoTipoElectrico == true) {
 
 			calc2 = danyo1 - ResistenciaElectrica;
 			DanyoTipoElectrico = false;
 		} 
 
-		if (DanyoTipoImpacto == si) {
+		if (DanyoTipoImpacto == true) {
 
 			calc2 = danyo1 - ResistenciaImpacto;
 			DanyoTipoImpacto = false;
@@ -262,7 +260,7 @@ public class Enemigo : MonoBehaviour {
 				Transform mydinero = Instantiate (DineroObvivel, gameObject.transform.position, gameObject.transform.rotation);
 			}
 
-			if (SoyGusano == si) {
+			if (SoyGusano == true) {
 
 				Transform Gus = Instantiate (Gusanillos, gameObject.transform.position, gameObject.transform.rotation);				
 				var PasarTiempo = gameObject.GetComponent<SplineAnimator>().passedTime;
@@ -271,7 +269,7 @@ public class Enemigo : MonoBehaviour {
 				Transform GusB = Instantiate (GusanillosB, gameObject.transform.position, gameObject.transform.rotation);
 				GusB.gameObject.GetComponent<SplineAnimator>().passedTime = PasarTiempo;
 
-				if (gameObject.GetComponent<SplineAnimator>().A == si) {
+				if (gameObject.GetComponent<SplineAnimator>().A == true) {
 
 					Gus.gameObject.GetComponent<SplineAnimator>().A = true;
 					Gus.gameObject.GetComponent<SplineAnimator>().b = false;
@@ -281,7 +279,7 @@ public class Enemigo : MonoBehaviour {
 				}
 
 
-				if (gameObject.GetComponent<SplineAnimator>().b == si) {
+				if (gameObject.GetComponent<SplineAnimator>().b == true) {
 
 					Gus.gameObject.GetComponent<SplineAnimator>().A = false;
 					Gus.gameObject.GetComponent<SplineAnimator>().b = true;
@@ -290,7 +288,7 @@ public class Enemigo : MonoBehaviour {
 					GusB.gameObject.GetComponent<SplineAnimator>().b = true;
 				}
 
-				if (gameObject.GetComponent<SplineAnimator>().D == si) {
+				if (gameObject.GetComponent<SplineAnimator>().D == true) {
 
 					Gus.gameObject.GetComponent<SplineAnimator>().A = false;
 					Gus.gameObject.GetComponent<SplineAnimator>().b = false;
@@ -305,7 +303,7 @@ public class Enemigo : MonoBehaviour {
 
 			} 
 
-			if (SoyPortal == si && !once)  {
+			if (SoyPortal == true && !once)  {
 
 				once = true;
 				Transform ElPortalEs = Instantiate (this.ElPortal, gameObject.transform.position, gameObject.transform.rotation);
@@ -314,7 +312,7 @@ public class Enemigo : MonoBehaviour {
 				
 			}
 
-			if (SoyTransporteDron == si) {
+			if (SoyTransporteDron == true) {
 
 				Transform Caminantent = Instantiate (Caminante_Transporte, gameObject.transform.position, gameObject.transform.rotation);				
 				var PasarTiempoc = gameObject.GetComponent<SplineAnimator>().passedTime;

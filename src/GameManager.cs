@@ -116,13 +116,12 @@ public class GameManager : MonoBehaviour {
 
 	void Update () {
 
-		bool si = true;
 
 		DineroTxt.text = "" + Dinero;
 		DineroObvivelTxt.text = "" + Dinero_OBVIVEL;
 		OleadaTxt.text = "Wave : " + Oleada;
 
-		if (GameFinished == si ) {
+		if (GameFinished == true ) {
 			EnemigosEnPantalla = GameObject.FindGameObjectsWithTag ("Enemigo");
 			EnemigosKedan = EnemigosEnPantalla.Length;
 			if (EnemigosKedan <= 0) Winner();
@@ -160,7 +159,6 @@ public class GameManager : MonoBehaviour {
 
 	public virtual void Winner(){
 
-		bool si = true;
 
 		if (ImLooser == false) {
 			

@@ -69,9 +69,8 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public void Boton_Torre_On ( int cero  ){
-		bool a = true;
 		if( cero == 0 ){
-			if(  RadioSeleccionado.GetComponent<Radio>().TorreOn == a){
+			if(  RadioSeleccionado.GetComponent<Radio>().TorreOn == true){
 				RadioSeleccionado.GetComponent<Radio>().TorreOn = false;
 				RadioSeleccionado.GetComponent<Radio>().Atacando = false;
 				RadioSeleccionado.GetComponent<Radio>().Objetivo = null;
@@ -82,7 +81,6 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public void Boton_Torre_Vender ( int cero  ){
-		bool b = true;
 		if( cero == 0 ){
 			UI_InfoTorreAnimator.SetInteger("InfoTorreIn", 0);
 			UI_InfoTorreAnimator.SetInteger("InfoTorreOut", 1);
@@ -99,72 +97,72 @@ public class Java_UI_Listener : MonoBehaviour
 			anim = mek.GetComponent<Animation>();
 			anim["Take 001"].speed = -1.75f;
 			mek.GetComponent<Animation>().Play();
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre1 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre1 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre1;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre2 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre2 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre2;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre3 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre3 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre3;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre4 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre4 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre4;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre5 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre5 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre5;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre6 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre6 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre6;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre7 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre7 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre7;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre8 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre8 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre8;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre9 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre9 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre9;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre10 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre10 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre10;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre11 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre11 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre11;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre12 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre12 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre12;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre13 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre13 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre13;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
 			}
-			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre14 == b){
+			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre14 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre14;
 				precioVenta = precioTorre/2;
 				GameManagerr.GetComponent<GameManager>().Dinero = GameManagerr.GetComponent<GameManager>().Dinero +precioVenta;
@@ -235,17 +233,16 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public void Boton_Damage ( int cero  ){
-		bool a = true;
 		if( cero == 0 ){
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraDamage = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelDamage;
 				RadioSeleccionado.GetComponent<Radio>().Danyo = RadioSeleccionado.GetComponent<Radio>().Danyo +subiduraDamage;
 				RadioSeleccionado.GetComponent<Radio>().Danyo = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().Danyo, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
-				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == true){
 					StartCoroutine(AnimDamage());
 				}
-				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == true){
 					StartCoroutine(AnimDamage2());
 				}
 			}
@@ -304,17 +301,16 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public void Boton_Cadencia ( int cero  ){
-		bool a = true;
 		if( cero == 0 ){
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraCadencia = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelCadencia;
 				RadioSeleccionado.GetComponent<Radio>().Cadencia = RadioSeleccionado.GetComponent<Radio>().Cadencia +subiduraCadencia;
 				RadioSeleccionado.GetComponent<Radio>().Cadencia = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().Cadencia, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
-				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == true){
 					StartCoroutine(AnimDamage());
 				}
-				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == true){
 					StartCoroutine(AnimDamage2());
 				}
 			}
@@ -322,17 +318,16 @@ public class Java_UI_Listener : MonoBehaviour
 	}
 	
 	public void Boton_RadiusXZ ( int cero  ){
-		bool a = true;
 		if( cero == 0 ){
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir >= 1){
 				float subiduraRadiusXZ = TorreSeleccionada.GetComponent<UI_Torretas>().SubidaNivelRadius;
 				RadioSeleccionado.GetComponent<Radio>().EscalaXZ = RadioSeleccionado.GetComponent<Radio>().EscalaXZ +subiduraRadiusXZ;
 				RadioSeleccionado.GetComponent<Radio>().EscalaXZ = (float)Math.Round(RadioSeleccionado.GetComponent<Radio>().EscalaXZ, 2);
 				TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir = TorreSeleccionada.GetComponent<UI_Torretas>().NvsPorSubir -1;
-				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T2Ready == true){
 					StartCoroutine(AnimDamage());
 				}
-				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == a){
+				if(  RadioSeleccionado.GetComponent<Radio>().T3Ready == true){
 					StartCoroutine(AnimDamage2());
 				}
 			}

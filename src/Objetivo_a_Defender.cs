@@ -74,8 +74,7 @@ public class Objetivo_a_Defender : UnityEngine.MonoBehaviour {
         }
     }
     public virtual System.Collections.IEnumerator Medan() {
-        bool unao = true;
-        if (RuntimeServices.EqualityOperator(this.unasolavez, unao)) {
+        if (this.unasolavez == true) {
             yield return new WaitForSeconds(0.2f);
             this.unasolavez = false;
         }

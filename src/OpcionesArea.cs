@@ -78,7 +78,6 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         this.GManager = UnityEngine.GameObject.Find("GameManager");
     }
     public virtual void Update() {
-        bool tursi = true;
         // GameManager is looked up through GetComponent every frame, so GManager must have been
         // found by name at Start.
         if (!((GameManager)this.GManager.GetComponent(typeof(GameManager))).GameStarted) {
@@ -98,23 +97,22 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         // Checked every frame, so setting a flag at runtime hides that shop entry on the next
         // frame; clearing the flag again does not bring the entry back, since nothing here calls
         // SetActive(true).
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_1, tursi)) this.Compra_torre_1.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_2, tursi)) this.Compra_torre_2.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_3, tursi)) this.Compra_torre_3.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_4, tursi)) this.Compra_torre_4.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_5, tursi)) this.Compra_torre_5.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_6, tursi)) this.Compra_torre_6.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_7, tursi)) this.Compra_torre_7.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_8, tursi)) this.Compra_torre_8.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_9, tursi)) this.Compra_torre_9.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_10, tursi)) this.Compra_torre_10.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_11, tursi)) this.Compra_torre_11.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_12, tursi)) this.Compra_torre_12.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_13, tursi)) this.Compra_torre_13.SetActive(false);
-        if (RuntimeServices.EqualityOperator(this.Desactivar_Torre_14, tursi)) this.Compra_torre_14.SetActive(false);
+        if (this.Desactivar_Torre_1 == true) this.Compra_torre_1.SetActive(false);
+        if (this.Desactivar_Torre_2 == true) this.Compra_torre_2.SetActive(false);
+        if (this.Desactivar_Torre_3 == true) this.Compra_torre_3.SetActive(false);
+        if (this.Desactivar_Torre_4 == true) this.Compra_torre_4.SetActive(false);
+        if (this.Desactivar_Torre_5 == true) this.Compra_torre_5.SetActive(false);
+        if (this.Desactivar_Torre_6 == true) this.Compra_torre_6.SetActive(false);
+        if (this.Desactivar_Torre_7 == true) this.Compra_torre_7.SetActive(false);
+        if (this.Desactivar_Torre_8 == true) this.Compra_torre_8.SetActive(false);
+        if (this.Desactivar_Torre_9 == true) this.Compra_torre_9.SetActive(false);
+        if (this.Desactivar_Torre_10 == true) this.Compra_torre_10.SetActive(false);
+        if (this.Desactivar_Torre_11 == true) this.Compra_torre_11.SetActive(false);
+        if (this.Desactivar_Torre_12 == true) this.Compra_torre_12.SetActive(false);
+        if (this.Desactivar_Torre_13 == true) this.Compra_torre_13.SetActive(false);
+        if (this.Desactivar_Torre_14 == true) this.Compra_torre_14.SetActive(false);
     }
     public virtual System.Collections.IEnumerator instancia() {
-        bool tursi = true;
         // Every cycle waits 2 seconds before its first spawns.
         yield return new WaitForSeconds(2);
         UnityEngine.Transform Siguiente_Ruta1 = null;
@@ -130,7 +128,7 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         this.doonce = false;
         // Doble_Camino adds one ContenedorSRS_b copy after esperaSRS_a_b, with ContenedorSRS_b_PT
         // written into its SplineAnimator's passedTime.
-        if (RuntimeServices.EqualityOperator(this.Doble_Camino, tursi)) {
+        if (this.Doble_Camino == true) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
             UnityEngine.Transform Siguiente_Ruta_camino = null;
             Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
@@ -139,7 +137,7 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         }
         // This block runs after the Doble_Camino one, so with both flags on, ContenedorSRS_b is
         // spawned twice per cycle, once by each block.
-        if (RuntimeServices.EqualityOperator(this.Triple_Camino, tursi)) {
+        if (this.Triple_Camino == true) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
             UnityEngine.Transform Siguiente_Ruta_camino = null;
             Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_a, this.transform.position, this.transform.rotation);

@@ -29,8 +29,7 @@ public class Panel_danyo : UnityEngine.MonoBehaviour {
         this.LaImagen = this.gameObject.GetComponent<UnityEngine.UI.Image>();
     }
     public virtual void Update() {
-        bool si = true;
-        if (RuntimeServices.EqualityOperator(this.Disparo, si)) {
+        if (this.Disparo == true) {
             // The flag is cleared first so one hit gives one flash. A hit during a running fade
             // starts a second calculos, and both coroutines then write temp's alpha until the
             // older one finishes.

@@ -44,10 +44,9 @@ public class Plataforma_Torre : UnityEngine.MonoBehaviour {
     public virtual void Update() {
     }
     public virtual void OnMouseDown() {
-        bool alo = true;
         // IsPointerOverGameObject stops a click on a UI panel drawn over the platform from also
         // opening the buy menu.
-        if (!EventSystem.current.IsPointerOverGameObject() && RuntimeServices.EqualityOperator(this.ToyLibre, alo)) {
+        if (!EventSystem.current.IsPointerOverGameObject() && this.ToyLibre == true) {
             ((GameManager)this.GManager.GetComponent(typeof(GameManager))).AntiTouch.SetActive(true);
             // Clears pasando on the previously selected tower's UI_Torretas before the buy panel
             // opens.

@@ -5,15 +5,13 @@ public partial class Radio : MonoBehaviour
 {
     public virtual System.Collections.IEnumerator  Attack ()
 {
-bool activo = true;
-
 GetComponent<Radio>().esperandoCadencia = true;
 
 if (Objetivo)
 	Objetivo.GetComponent<Enemigo>().TorreMatadora = GetComponent<Radio>().MiTorre;
 
 //TORRE TIPO 1
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre1 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre1 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -42,7 +40,7 @@ GetComponent<Radio>().bala = clone0;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier2A.Play();
 
@@ -98,7 +96,7 @@ CannonAnimB.GetComponent<Animation>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.05f);
 MuzzleFlashTier3A.Play();
 
@@ -212,7 +210,7 @@ CannonAnimC.GetComponent<Animation>().Play();
 
 
 //TORRE 2 - SLOW --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre2 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre2 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -235,7 +233,7 @@ StartCoroutine(recagaSound());
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.05f);
 MuzzleFlashTier2A.Play();
 
@@ -268,7 +266,7 @@ StartCoroutine(recagaSound());
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.05f);
 MuzzleFlashTier3A.Play();
 
@@ -317,7 +315,7 @@ StartCoroutine(recagaSound());
 
 
 //TORRE 3 --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -342,7 +340,7 @@ GetComponent<Radio>().bala = clone3;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.05f);
 Torre3_misile_esconderTier2A.SetActive(false);
 
@@ -389,7 +387,7 @@ GetComponent<Radio>().bala3 = clone3C;
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.05f);
 Torre3_misile_esconderTier3A.SetActive(false);
 MuzzleFlashTier3A.Play();
@@ -476,7 +474,7 @@ GetComponent<Radio>().bala6 = clone3CF;
 
 
 //TORRE 4 --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre4 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre4 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -493,7 +491,7 @@ StartCoroutine(recagaSound());
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 
 MuzzleFlashTier2A.Play();
 ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoDisparo;
@@ -522,7 +520,7 @@ StartCoroutine(recagaSound());
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 
 MuzzleFlashTier3A.Play();
 
@@ -583,7 +581,7 @@ StartCoroutine(recagaSound());
 
 
 //TORRE 5 MISILES --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre5 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre5 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -603,7 +601,7 @@ StartCoroutine(recagaSound());
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.01f);
 MuzzleFlashTier2A.Play();
 
@@ -643,7 +641,7 @@ StartCoroutine(recagaSound());
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.01f);
 MuzzleFlashTier3A.Play();
 
@@ -716,7 +714,7 @@ StartCoroutine(recagaSound());
 
 
 //TORRE 6 CANON --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre6 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre6 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -743,7 +741,7 @@ GetComponent<Radio>().bala = clone6;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier2A.Play();
 
@@ -789,7 +787,7 @@ CannonAnimB.GetComponent<Animation>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier3A.Play();
 
@@ -885,7 +883,7 @@ CannonAnimC.GetComponent<Animation>().Play();
 
 
 //TORRE 7 --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre7 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre7 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -903,7 +901,7 @@ StartCoroutine(recagaSound());
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier2A.Play();
 
@@ -932,7 +930,7 @@ StartCoroutine(recagaSound());
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier3A.Play();
 
@@ -992,7 +990,7 @@ StartCoroutine(recagaSound());
 
 
 //TORRE 8 - CANON MULTIPLE --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre8 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre8 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1056,7 +1054,7 @@ GetComponent<Radio>().bala = clone8f;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier2A.Play();
 MuzzleFlashTier2B.Play();
@@ -1186,7 +1184,7 @@ GetComponent<Radio>().bala = clone8T2C6;
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier3A.Play();
 MuzzleFlashTier3B.Play();
@@ -1326,7 +1324,7 @@ GetComponent<Radio>().bala = clone8T6C6;
 
 
 //TORRE 9 - CANON BARRIL ROTATORIO --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre9 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre9 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1350,7 +1348,7 @@ GetComponent<Radio>().bala = clone9;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.2f);
 MuzzleFlashTier2A.Play();
 
@@ -1394,7 +1392,7 @@ GetComponent<Radio>().bala3 = clone9T2C;
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.1f);
 MuzzleFlashTier3A.Play();
 
@@ -1479,7 +1477,7 @@ GetComponent<Radio>().bala6 = clone9T3F;
 }
 
 //TORRE 10 - CANON ANTIAEREO --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre10 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre10 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1500,7 +1498,7 @@ GetComponent<AudioSource>().Play();
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 MuzzleFlashTier2A.Play();
 MuzzleFlashTier2B.Play();
 MuzzleFlashTier2C.Play();
@@ -1520,7 +1518,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 MuzzleFlashTier3A.Play();
 MuzzleFlashTier3B.Play();
 MuzzleFlashTier3C.Play();
@@ -1551,7 +1549,7 @@ ReproductorXtra2.GetComponent<AudioSource>().Play();
 
 
 //TORRE 11 - CANON VULCAN --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre11 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre11 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1571,7 +1569,7 @@ yield return new WaitForSeconds (0.2f);
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.2f);
 MuzzleFlashTier2A.Play();
 MuzzleFlashTier2B.Play();
@@ -1586,7 +1584,7 @@ GetComponent<AudioSource>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.2f);
 MuzzleFlashTier3A.Play();
 MuzzleFlashTier3B.Play();
@@ -1615,7 +1613,7 @@ GetComponent<AudioSource>().Play();
 
 
 //TORRE 12 - MORTERO --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre12 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre12 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1636,7 +1634,7 @@ GetComponent<AudioSource>().Play();
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.2f);
 
 
@@ -1654,7 +1652,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.2f);
 
 
@@ -1675,7 +1673,7 @@ ReproductorXtra1.GetComponent<AudioSource>().Play();
 
 
 //TORRE 13 - MUSA --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre13 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre13 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1696,7 +1694,7 @@ GetComponent<AudioSource>().Play();
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.2f);
 
 	anim = CannonAnimB.GetComponent<Animation>();
@@ -1712,7 +1710,7 @@ GetComponent<AudioSource>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.2f);
 
 	anim = CannonAnimC.GetComponent<Animation>();
@@ -1733,7 +1731,7 @@ GetComponent<AudioSource>().Play();
 
 
 //TORRE 14 - CANON SHOTGUN --------------------------------
-if (MiTorre.GetComponent<UI_Torretas>().SoyTorre14 == activo)
+if (MiTorre.GetComponent<UI_Torretas>().SoyTorre14 == true)
 {
 
 if(!Tier2 && !Tier3){
@@ -1754,7 +1752,7 @@ GetComponent<AudioSource>().Play();
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (0.2f);
 
 GetComponent<AudioSource>().clip = SonidoDisparoB;
@@ -1768,7 +1766,7 @@ GetComponent<AudioSource>().Play();
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (0.2f);
 
 GetComponent<AudioSource>().clip = SonidoDisparoC;
@@ -1813,7 +1811,7 @@ if(Objetivo){
 		 }
 
 //Entra al reload si es torre misil
-if(MiTorre.GetComponent<UI_Torretas>().SoyTorre5 == activo)
+if(MiTorre.GetComponent<UI_Torretas>().SoyTorre5 == true)
 
 {
 if(!Tier2 && !Tier3){
@@ -1828,7 +1826,7 @@ esperandoCadencia = false;
 				
 
 
-if(Tier2 == activo && !Tier3){
+if(Tier2 == true && !Tier3){
 yield return new WaitForSeconds (Cadencia - 0.7f);
 
 
@@ -1843,7 +1841,7 @@ esperandoCadencia = false;
 				}
 
 
-if(!Tier2 && Tier3 == activo){
+if(!Tier2 && Tier3 == true){
 yield return new WaitForSeconds (Cadencia - 0.7f);
 Torre3_misile_esconderTier3A.SetActive(true);
 Torre3_misile_esconderTier3B.SetActive(true);

@@ -11,15 +11,14 @@ public partial class Radio : MonoBehaviour
 
     public IEnumerator recagaSound()
     {
-        bool flag = true;
         if (SonidoRecarga)
         {
             yield return new WaitForSeconds(TiempoSonidoRecarga);
             GetComponent<AudioSource>().clip = SonidoRecarga;
             GetComponent<AudioSource>().Play();
-            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre8 == flag))
+            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre8 == true))
             {
-                if ((((Tier2 == flag) && !Tier3) || (!Tier2 && (Tier3 == flag))))
+                if ((((Tier2 == true) && !Tier3) || (!Tier2 && (Tier3 == true))))
                 {
                     yield return new WaitForSeconds(0.1f);
                     ReproductorXtra1.GetComponent<AudioSource>().clip = SonidoRecarga;
@@ -38,13 +37,13 @@ public partial class Radio : MonoBehaviour
                     ReproductorXtra5.GetComponent<AudioSource>().Play();
                 }
             }
-            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == flag))
+            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == true))
             {
                 if ((!Tier2 && !Tier3))
                 {
                     Torre3_misile_esconder.SetActive(true);
                 }
-                if (((Tier2 == flag) && !Tier3))
+                if (((Tier2 == true) && !Tier3))
                 {
                     Torre3_misile_esconderTier2A.SetActive(true);
                     yield return new WaitForSeconds(0.3f);
@@ -56,7 +55,7 @@ public partial class Radio : MonoBehaviour
                     GetComponent<AudioSource>().clip = SonidoRecarga;
                     GetComponent<AudioSource>().Play();
                 }
-                if ((!Tier2 && (Tier3 == flag)))
+                if ((!Tier2 && (Tier3 == true)))
                 {
                     Torre3_misile_esconderTier3A.SetActive(true);
                     yield return new WaitForSeconds(0.2f);
@@ -86,16 +85,15 @@ public partial class Radio : MonoBehaviour
 
     public IEnumerator muevebala()
     {
-        bool flag = true;
         if (GetComponent<Radio>().bala!=null)
         {
-            if (((MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == flag) || MiTorre.GetComponent<UI_Torretas>().SoyTorre6 == flag) || (MiTorre.GetComponent<UI_Torretas>().SoyTorre9 == flag))
+            if (((MiTorre.GetComponent<UI_Torretas>().SoyTorre3 == true) || MiTorre.GetComponent<UI_Torretas>().SoyTorre6 == true) || (MiTorre.GetComponent<UI_Torretas>().SoyTorre9 == true))
             {
                 if (!Tier2 && !Tier3)
                 {
                     GetComponent<Radio>().bala.transform.Translate((Vector3.forward * Time.deltaTime) * 50);
                 }
-                if ((Tier2 == flag) && !Tier3)
+                if ((Tier2 == true) && !Tier3)
                 {
                     if (GetComponent<Radio>().bala!=null)
                     {
@@ -112,7 +110,7 @@ public partial class Radio : MonoBehaviour
                         GetComponent<Radio>().bala3.transform.Translate((Vector3.forward * Time.deltaTime) * 50);
                     }
                 }
-                if ((!Tier2 && (Tier3 == flag)))
+                if ((!Tier2 && (Tier3 == true)))
                 {
                     if (GetComponent<Radio>().bala!=null)
                     {
@@ -145,7 +143,7 @@ public partial class Radio : MonoBehaviour
                     }
                 }
             }
-            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre4 == flag))
+            if ((MiTorre.GetComponent<UI_Torretas>().SoyTorre4 == true))
             {
                 GetComponent<Radio>().bala.transform.Translate((Vector3.forward * Time.deltaTime) * 15);
             }

@@ -115,8 +115,7 @@ public partial class Radio : MonoBehaviour
 
     public virtual void Update()
     {
-        bool activo = true;
-        if (!T2Ready & Tier2 == activo)
+        if (!T2Ready & Tier2 == true)
         {
             Tier1_Contenedor.SetActive(false);
             Tier1_Contenedor_Base.SetActive(false);
@@ -124,7 +123,7 @@ public partial class Radio : MonoBehaviour
             Tier2_Contenedor_Base.SetActive(true);
         }
 
-        if (!T3Ready & Tier3 == activo)
+        if (!T3Ready & Tier3 == true)
         {
             Tier1_Contenedor.SetActive(false);
             Tier1_Contenedor_Base.SetActive(false);
@@ -161,7 +160,7 @@ public partial class Radio : MonoBehaviour
         else if (((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta != ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorretaInicial)
             ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta = ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorretaInicial;
 
-        if (((Radio)gameObject.GetComponent(typeof(Radio))).Atacando == activo && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo)
+        if (((Radio)gameObject.GetComponent(typeof(Radio))).Atacando == true && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo)
         {
             ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB = Quaternion.LookRotation(((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo.transform.position - ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.position);
             ((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation = Quaternion.Slerp(((Radio)gameObject.GetComponent(typeof(Radio))).Contenedor_Tiers.transform.rotation, ((Radio)gameObject.GetComponent(typeof(Radio))).targetRotationB, Time.deltaTime * ((Radio)gameObject.GetComponent(typeof(Radio))).RotacionTorreta);
@@ -181,64 +180,63 @@ public partial class Radio : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider collision)
     {
-        bool activo = true;
-        if (collision.gameObject.tag == "Enemigo" && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo == null && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == activo)
+        if (collision.gameObject.tag == "Enemigo" && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo == null && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == true)
         {
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AguaSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AguaSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraAireAgua == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraAireAgua == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
@@ -248,64 +246,63 @@ public partial class Radio : MonoBehaviour
 
     public virtual void OnTriggerStay(Collider collision)
     {
-        bool activo = true;
-        if (collision.gameObject.tag == "Enemigo" && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo == null && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == activo)
+        if (collision.gameObject.tag == "Enemigo" && ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo == null && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == true)
         {
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAire == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AireSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).AguaSolo == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).AguaSolo == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).AguaSolo == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
             }
 
-            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAireAgua == activo && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraAireAgua == activo)
+            if (((Radio)gameObject.GetComponent(typeof(Radio))).TierraAireAgua == true && ((Enemigo)collision.gameObject.GetComponent(typeof(Enemigo))).TierraAireAgua == true)
             {
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo = collision.gameObject;
                 ((Radio)gameObject.GetComponent(typeof(Radio))).Atacando = true;
@@ -315,8 +312,7 @@ public partial class Radio : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider collision)
     {
-        bool activo = true;
-        if (collision.gameObject.tag == "Enemigo" && collision.gameObject == ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == activo && !salir)
+        if (collision.gameObject.tag == "Enemigo" && collision.gameObject == ((Radio)gameObject.GetComponent(typeof(Radio))).Objetivo && ((Radio)gameObject.GetComponent(typeof(Radio))).TorreOn == true && !salir)
         {
             salir = true;
             StartCoroutine(alsalir());

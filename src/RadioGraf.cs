@@ -8,9 +8,7 @@ public class RadioGraf : MonoBehaviour
 
     public virtual void Update()
     {
-        var verde = true;
-
-        if (MiTorreta.GetComponent<UI_Torretas>().pasando == verde)
+        if (MiTorreta.GetComponent<UI_Torretas>().pasando == true)
         {
             GetComponent<Renderer>().enabled = true;
             GetComponent<Rotame>().enabled = true;

@@ -35,21 +35,19 @@ public class Test_oleada_X : MonoBehaviour
 
     public virtual void Start()
     {
-        var verdad = true;
-
         managerJuego = GameObject.Find("GameManager");
 
         ImagenTierra = UI_Tierra.GetComponent<Image>();
         ImagenAire = UI_Aire.GetComponent<Image>();
 
-        if (Esta_Oleada_Tierra == verdad && SoyPrimeraOleada == verdad)
+        if (Esta_Oleada_Tierra == true && SoyPrimeraOleada == true)
         {
             UI_Tierra.SetActive(true);
             UI_Aire.SetActive(false);
 
         }
 
-        if (Esta_Oleada_Aire == verdad && SoyPrimeraOleada == verdad)
+        if (Esta_Oleada_Aire == true && SoyPrimeraOleada == true)
         {
             UI_Tierra.SetActive(false);
             UI_Aire.SetActive(true);
@@ -60,7 +58,6 @@ public class Test_oleada_X : MonoBehaviour
     public virtual void Update()
     {
 
-        var verdad = true;
         var empezar = PlayerPrefs.GetInt("GameStarted");
 
         if (unasolavez == false)
@@ -74,7 +71,7 @@ public class Test_oleada_X : MonoBehaviour
             }
         }
 
-        if (GameStarted == verdad)
+        if (GameStarted == true)
         {
             StartCoroutine(Instanciador());
 
@@ -84,8 +81,6 @@ public class Test_oleada_X : MonoBehaviour
 
     public virtual IEnumerator Instanciador()
     {
-        var verdad = true;
-
         if (Oleada1_1Cantidad >= 1)
         {
             if (managerJuego.GetComponent<GameManager>().ImLooser == false &&
@@ -102,19 +97,19 @@ public class Test_oleada_X : MonoBehaviour
         {
             doonce = true;
 
-            if (Siguiente_Oleada_Tierra == verdad)
+            if (Siguiente_Oleada_Tierra == true)
             {
                 UI_Tierra.SetActive(true);
                 UI_Aire.SetActive(false);
             }
 
-            if (Siguiente_Oleada_Aire == verdad)
+            if (Siguiente_Oleada_Aire == true)
             {
                 UI_Tierra.SetActive(false);
                 UI_Aire.SetActive(true);
             }
 
-            if (SoyUltimaOleada == verdad)
+            if (SoyUltimaOleada == true)
             {
                 UI_Tierra.SetActive(false);
                 UI_Aire.SetActive(false);
@@ -123,7 +118,7 @@ public class Test_oleada_X : MonoBehaviour
             yield return new WaitForSeconds(IntervaloNextOleada);
             FinOleada1_1 = true;
 
-            if (Siguiente_Oleada == null && SoyUltimaOleada == verdad)
+            if (Siguiente_Oleada == null && SoyUltimaOleada == true)
             {
                 Debug.Log("se acabo el juego");
                 managerJuego.GetComponent<GameManager>().GameFinished = true;

@@ -27,7 +27,6 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
         this.ObjetivoOn = false;
     }
     public virtual void Update() {
-        bool acercare = true;
         UnityEngine.Vector3 pos = this.transform.position;
         float q = this.transform.rotation.y;
         // OverlapSphere returns every collider on the masked layers within Alcanze; if nothing is
@@ -50,9 +49,8 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
                     this.transform.rotation = UnityEngine.Quaternion.Slerp(this.transform.rotation, lookrot, this.RotacionTorreta*UnityEngine.Time.deltaTime);
                 }
             }
-            // acercare is always true, so this turns and attacks once for each hit that has just
-            // set ObjetivoOn.
-            if (RuntimeServices.EqualityOperator(this.ObjetivoOn, acercare)) {
+            // This turns and attacks once for each hit that has just set ObjetivoOn.
+            if (this.ObjetivoOn == true) {
                 UnityEngine.Quaternion lookrot = UnityEngine.Quaternion.LookRotation(this.Objetivo.transform.position - this.transform.position);
                 // The Slerp factor is RotacionTorreta*deltaTime: for example, 5 at 60 fps gives
                 // about 0.083, so each call covers roughly 8% of the remaining angle.

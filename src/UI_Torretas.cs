@@ -190,7 +190,6 @@ public class UI_Torretas : MonoBehaviour
     public virtual void Update ()
     {
 
-        bool xcheck = true;
 
         if (Yomismo.GetComponent<UI_Torretas>().MiNivel == 5 && !MiRadio.GetComponent<Radio>().Tier2)
         {
@@ -236,7 +235,7 @@ public class UI_Torretas : MonoBehaviour
 
         repasando = pasando;
 
-        if (Yomismo.GetComponent<UI_Torretas>().pasando == xcheck)
+        if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
         { 
 
         XPSlider.value = Yomismo.GetComponent<UI_Torretas>().MiXp;
@@ -295,8 +294,6 @@ public class UI_Torretas : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        bool xcheckb = true;
-
 
 
             if (!EventSystem.current.IsPointerOverGameObject())
@@ -315,9 +312,9 @@ public class UI_Torretas : MonoBehaviour
             if (xPanel_Venta_Torre)
             xPanel_Venta_Torre.SetActive(false);
 
-        if (MiRadio.GetComponent<Radio>().TorreOn == xcheckb && pasando == xcheckb)
+        if (MiRadio.GetComponent<Radio>().TorreOn == true && pasando == true)
         BotonTorreOn.sprite = ImagenTorreOff;
-        if (MiRadio.GetComponent<Radio>().TorreOn == false && pasando == xcheckb)
+        if (MiRadio.GetComponent<Radio>().TorreOn == false && pasando == true)
         BotonTorreOn.sprite = ImagenTorreOn;
 
         JavaListener.GetComponent<Java_UI_Listener>().ContenedorTorreSeleccionada = MiContenedor;
@@ -469,7 +466,6 @@ public class UI_Torretas : MonoBehaviour
     public virtual void SubidadeXp()
     {
 
-        bool xchkst = true;
 
         // Si es su nivel y se ha alcanzado un XP mayor, se "sube el nivel" sumando en 1 su nivel.
         // Este tipo de XP es requerida, y asignada, por lo primero.
@@ -479,7 +475,7 @@ public class UI_Torretas : MonoBehaviour
             // Aquí, no se asigna valores si no se ha alcanzado nivel barajado por "if" de fuera. Si ha alcanzado valores requeridos XP se asigna la
             // nueva escala de valores.
 
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv1;
                 XPSlider.maxValue = XpParaElNv2;
@@ -496,7 +492,7 @@ public class UI_Torretas : MonoBehaviour
         // Mismas pautas que la versión anterior desde aquí.
         if (!(MiXp < XpParaElNv2) && MiNivel == 2)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv2;
                 XPSlider.maxValue = XpParaElNv3;
@@ -509,7 +505,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv3) && MiNivel == 3)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv3;
                 XPSlider.maxValue = XpParaElNv4;
@@ -522,7 +518,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv4) && MiNivel == 4)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv4;
                 XPSlider.maxValue = XpParaElNv5;
@@ -535,7 +531,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv5) && MiNivel == 5)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv5;
                 XPSlider.maxValue = XpParaElNv6;
@@ -550,7 +546,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv6) && MiNivel == 6)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv6;
                 XPSlider.maxValue = XpParaElNv7;
@@ -562,7 +558,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv7) && MiNivel == 7)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv7;
                 XPSlider.maxValue = XpParaElNv8;
@@ -574,7 +570,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv8) && MiNivel == 8)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv8;
                 XPSlider.maxValue = XpParaElNv9;
@@ -586,7 +582,7 @@ public class UI_Torretas : MonoBehaviour
         }
         if (!(MiXp < XpParaElNv9) && MiNivel == 9)
         {
-            if (Yomismo.GetComponent<UI_Torretas>().pasando == xchkst)
+            if (Yomismo.GetComponent<UI_Torretas>().pasando == true)
             {
                 XPSlider.minValue = XpParaElNv9;
                 XPSlider.maxValue = XpParaElNv10;
