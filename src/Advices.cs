@@ -29,10 +29,9 @@ public class Advices : MonoBehaviour {
 	
 		myText = this.gameObject.GetComponent<UnityEngine.UI.Text>();
 		
-		int MyRandomInt = default(int);
 		// The integer overload of Random.Range leaves out its upper bound, so this gives 1 to 5
 		// and exactly one of the five checks below matches.
-		MyRandomInt = UnityEngine.Random.Range(1,6);
+		int MyRandomInt = UnityEngine.Random.Range(1,6);
 		
 		if (MyRandomInt == 1) myText.text = Advice_1;
 		if (MyRandomInt == 2) myText.text = Advice_2;

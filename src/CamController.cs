@@ -41,23 +41,19 @@ public class CamController : MonoBehaviour {
 		// Touching a bound counts as leaving: with Limitador_IzqX at -10, a camera at x = -10 is
 		// reset. Both axes are reset, so an X breach also undoes any Z movement.
 		if ((transform.position.x <= Limitador_IzqX) || (transform.position.x >= Limitador_DrchaX)) {
-			float ValorX = MyPosX;
 			Vector3 MyVec = transform.position;
-			MyVec.x = ValorX;
+			MyVec.x = MyPosX;
 			transform.position = MyVec;
-			float ValorZ = MyPosZ;
 			Vector3 MyVec2 = transform.position;
-			MyVec2.z = ValorZ;
+			MyVec2.z = MyPosZ;
 			transform.position = MyVec2;
 		}
 		if ((transform.position.z <= Limitador_AbajoZ) || (transform.position.z >= Limitador_ArribaZ)) {		
-			float ValorX2 = MyPosX;
 			Vector3 MyVec3 = transform.position;
-			MyVec3.x = ValorX2;
+			MyVec3.x = MyPosX;
 			transform.position = MyVec3;
-			float ValorZ2 = MyPosZ;
 			Vector3 MyVec4 = transform.position;
-			MyVec4.z = ValorZ2;
+			MyVec4.z = MyPosZ;
 			transform.position = MyVec4;	
 		}
 	}

@@ -77,7 +77,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		if (E0_cantidad >= 1) {	  
 			
 			// Enemigos needs at least four entries, because the groups use indices 0 to 3.
-			UnityEngine.Transform Enemigo_1 = UnityEngine.Object.Instantiate(Enemigos[0], Spline_1.position, Spline_1.rotation);
+			UnityEngine.Object.Instantiate(Enemigos[0], Spline_1.position, Spline_1.rotation);
 			E0_cantidad--;
 			
 			// This is the spacing between enemies of the group: 5 enemies at 2 seconds each appear
@@ -103,7 +103,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 			
 			// Each later group spawns only after the previous group's Fin flag is set, and then
 			// follows the same count, spacing and gap pattern.
-			UnityEngine.Transform Enemigo_2 = UnityEngine.Object.Instantiate(Enemigos[1], Spline_1.position, Spline_1.rotation);
+			UnityEngine.Object.Instantiate(Enemigos[1], Spline_1.position, Spline_1.rotation);
 			E1_cantidad--;
 			
 			yield return new WaitForSeconds(E1IntervaloOleada);
@@ -123,7 +123,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		
 		if ((E2_cantidad >= 1) && (FinE1 == true)) {	  
 			
-			UnityEngine.Transform Enemigo_3 = UnityEngine.Object.Instantiate(Enemigos[2], Spline_1.position, Spline_1.rotation);
+			UnityEngine.Object.Instantiate(Enemigos[2], Spline_1.position, Spline_1.rotation);
 			E2_cantidad--;
 			
 			yield return new WaitForSeconds(E2IntervaloOleada);
@@ -142,7 +142,7 @@ public class Controlador_Oleadas : MonoBehaviour {
 		
 		if ((E3_cantidad >= 1) && (FinE2 == true)) {	  
 			
-			UnityEngine.Transform Enemigo_4 = UnityEngine.Object.Instantiate(Enemigos[3], Spline_1.position, Spline_1.rotation);
+			UnityEngine.Object.Instantiate(Enemigos[3], Spline_1.position, Spline_1.rotation);
 			E3_cantidad--;
 			
 			yield return new WaitForSeconds(E3IntervaloOleada);

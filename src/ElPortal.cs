@@ -32,7 +32,7 @@ public class ElPortal : MonoBehaviour {
 		if (collision.gameObject.tag == "Enemigo")
 		{
 			
-				UnityEngine.Transform partiVamp = UnityEngine.Object.Instantiate(FX, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
+				UnityEngine.Object.Instantiate(FX, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
 				// The entering enemy is handed to the delayed coroutine, so each enemy gets its own
 				// pt after the wait. The enemy must carry a SplineAnimator.
 				col = collision.gameObject;

@@ -241,8 +241,7 @@ public class Enemigo : MonoBehaviour {
 
 		if (calc2 >= 1) Vida = Vida - calc2 ;
 
-		var barradevida = VidaInicial;
-		var pasarlevida = barradevida / 3;
+		var pasarlevida = VidaInicial / 3;
 
 		if (!(Vida > pasarlevida) && FxDeath) {
 			FxDeath.SetActive (true);
@@ -257,7 +256,7 @@ public class Enemigo : MonoBehaviour {
 			GManager.GetComponent<GameManager>().EarnedDinero = GManager.GetComponent<GameManager>().EarnedDinero + ValorEnDinero;
 
 			if (unodecien <= 10) {
-				Transform mydinero = Instantiate (DineroObvivel, gameObject.transform.position, gameObject.transform.rotation);
+				Instantiate (DineroObvivel, gameObject.transform.position, gameObject.transform.rotation);
 			}
 
 			if (SoyGusano == true) {
@@ -306,9 +305,7 @@ public class Enemigo : MonoBehaviour {
 			if (SoyPortal == true && !once)  {
 
 				once = true;
-				Transform ElPortalEs = Instantiate (this.ElPortal, gameObject.transform.position, gameObject.transform.rotation);
-				
-				var PasarTiempoe = gameObject.GetComponent<SplineAnimator>().passedTime;
+				Instantiate (this.ElPortal, gameObject.transform.position, gameObject.transform.rotation);
 				
 			}
 

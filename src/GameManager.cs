@@ -83,8 +83,7 @@ public class GameManager : MonoBehaviour {
 	
 		Dinero_OBVIVEL = PlayerPrefs.GetInt("Obvivel_Coins");
 
-		GameObject ToA = (GameObject)Instantiate(Resources.Load("Area_"+area, typeof(GameObject)));
-		ToaErArea = ToA;
+		ToaErArea = (GameObject)Instantiate(Resources.Load("Area_"+area, typeof(GameObject)));
 		 
 		PanelSuperior = GameObject.Find ("Panel_Superior" );
 		ContenedorJoystick = GameObject.Find ("EasyTouchControlsCanvas" );

@@ -23,8 +23,6 @@ public class GiraBaseY : MonoBehaviour {
         RotX = target.eulerAngles.x;
         RotZ = target.eulerAngles.z;
 
-        Quaternion targetRotation = Quaternion.Euler (target.rotation.x, target.rotation.y, target.rotation.z);
-        
         float step = speed * Time.deltaTime;
 
         yomismo.transform.rotation = Quaternion.RotateTowards(transform.rotation, target.rotation, step);

@@ -90,8 +90,6 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
             // Runs every frame after the start, so any "flecha" object that appears later is also
             // removed on the next frame.
             UnityEngine.GameObject[] carteles = UnityEngine.GameObject.FindGameObjectsWithTag("flecha");
-            UnityEngine.GameObject[] da = new UnityEngine.GameObject[carteles.Length];
-            da = ((UnityEngine.GameObject[])(carteles));
             for (int i = 0; i < carteles.Length; i++) UnityEngine.Object.Destroy(carteles[ i ]);
         }
         // Checked every frame, so setting a flag at runtime hides that shop entry on the next

@@ -135,19 +135,14 @@ public partial class Radio : MonoBehaviour
 
         if (EscalaXZoculta != EscalaXZ)
         {
-            float escala;
             Vector3 escalaX;
-            Vector3 escalaAsignada;
-            float valorAsignado;
             Vector3 escalaZ;
-            escala = EscalaXZ;
             escalaX = gameObject.transform.localScale;
-            escalaX.x = valorAsignado = escala;
-            escalaAsignada = gameObject.transform.localScale = escalaX;
-            escala = EscalaXZ;
+            escalaX.x = EscalaXZ;
+            gameObject.transform.localScale = escalaX;
             escalaZ = gameObject.transform.localScale;
-            escalaZ.z = valorAsignado = escala;
-            escalaAsignada = gameObject.transform.localScale = escalaZ;
+            escalaZ.z = EscalaXZ;
+            gameObject.transform.localScale = escalaZ;
             EscalaXZoculta = EscalaXZ;
         }
 

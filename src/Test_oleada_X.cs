@@ -86,7 +86,7 @@ public class Test_oleada_X : MonoBehaviour
             if (managerJuego.GetComponent<GameManager>().ImLooser == false &&
             managerJuego.GetComponent<GameManager>().ImWinner == false)
             {
-                Transform Ex0 = Instantiate(Enemigo1_1, Spline_1.position, Spline_1.rotation);
+                Instantiate(Enemigo1_1, Spline_1.position, Spline_1.rotation);
                 Oleada1_1Cantidad--;
 
                 yield return new WaitForSeconds(IntervaloOleada1_1);

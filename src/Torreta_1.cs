@@ -28,16 +28,13 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
     }
     public virtual void Update() {
         UnityEngine.Vector3 pos = this.transform.position;
-        float q = this.transform.rotation.y;
         // OverlapSphere returns every collider on the masked layers within Alcanze; if nothing is
         // in range the loop body never runs, and ObjetivoOn and Objetivo keep their last values.
         UnityEngine.Collider[] hits = UnityEngine.Physics.OverlapSphere(pos, this.Alcanze, this.mask);
-        int s_1 = 0;
-        UnityEngine.Collider[] s_2 = hits;
-        int s_0 = s_2.Length;
-        while (s_1 < s_0) {
+        int i = 0;
+        while (i < hits.Length) {
             {
-                UnityEngine.Collider enemi = s_2[s_1];
+                UnityEngine.Collider enemi = hits[i];
                 if (enemi.GetComponent<UnityEngine.Collider>().gameObject.tag == "Enemigo") {
                     this.Objetivo = enemi.GetComponent<UnityEngine.Collider>().gameObject;
                     this.ObjetivoOn = true;
@@ -57,7 +54,7 @@ public class Torreta_1 : UnityEngine.MonoBehaviour {
                 this.transform.rotation = UnityEngine.Quaternion.Slerp(this.transform.rotation, lookrot, this.RotacionTorreta*UnityEngine.Time.deltaTime);
                 this.Attack();
             }
-            ++s_1;
+            ++i;
         }
     }
     public virtual void Attack() {

@@ -19,9 +19,7 @@ public class WaypointDistance : MonoBehaviour
 
         if (Physics.Raycast(transform.position, -Vector3.up, out hit, 100))
         {
-            float distance = hit.distance;
-
-            distancia = distance;
+            distancia = hit.distance;
 
             diferencial = currentY - distancia;
 
