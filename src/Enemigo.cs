@@ -75,7 +75,7 @@ public class Enemigo : MonoBehaviour {
 	public bool AguaSolo;
 	public bool TierraAireAgua;
 
-	private float calc2;
+	private float danyoFinal;
 
 	public bool Seleccionado;
 
@@ -204,42 +204,42 @@ public class Enemigo : MonoBehaviour {
 
 		if (DanyoTipoBalas == true) {
 
-			calc2 = danyo1 - ResistenciaBalas;
+			danyoFinal = danyo1 - ResistenciaBalas;
 			DanyoTipoBalas = false;
 		} 
 
 		if (DanyoTipoExplosivo == true){
 			
-			calc2 = danyo1 - ResistenciaExplosivo;
+			danyoFinal = danyo1 - ResistenciaExplosivo;
 			DanyoTipoExplosivo = false;
 			
 		}
 
 		if (DanyoTipoFuego == true) {
 
-			calc2 = danyo1 - ResistenciaFuego;
+			danyoFinal = danyo1 - ResistenciaFuego;
 			DanyoTipoFuego = false;
 		} 
 
 		if (DanyoTipoQuimico == true) {
 
-			calc2 = danyo1 - ResistenciaQuimica;
+			danyoFinal = danyo1 - ResistenciaQuimica;
 			DanyoTipoQuimico = false;
 		} 
 
 		if (DanyoTipoElectrico == true) {
 
-			calc2 = danyo1 - ResistenciaElectrica;
+			danyoFinal = danyo1 - ResistenciaElectrica;
 			DanyoTipoElectrico = false;
 		} 
 
 		if (DanyoTipoImpacto == true) {
 
-			calc2 = danyo1 - ResistenciaImpacto;
+			danyoFinal = danyo1 - ResistenciaImpacto;
 			DanyoTipoImpacto = false;
 		} 
 
-		if (calc2 >= 1) Vida = Vida - calc2 ;
+		if (danyoFinal >= 1) Vida = Vida - danyoFinal ;
 
 		var pasarlevida = VidaInicial / 3;
 

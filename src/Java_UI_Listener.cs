@@ -93,10 +93,10 @@ public class Java_UI_Listener : MonoBehaviour
 			TorreSeleccionada.GetComponent<UI_Torretas>().pasando = false;
 			GameObject Base = TorreSeleccionada.GetComponent<UI_Torretas>().MiBase;
 			Base.GetComponent<Plataforma_Torre>().ToyLibre = true;
-			GameObject mek = Base.GetComponent<Plataforma_Torre>().MiSilo;
-			anim = mek.GetComponent<Animation>();
+			GameObject Silo = Base.GetComponent<Plataforma_Torre>().MiSilo;
+			anim = Silo.GetComponent<Animation>();
 			anim["Take 001"].speed = -1.75f;
-			mek.GetComponent<Animation>().Play();
+			Silo.GetComponent<Animation>().Play();
 			if(  TorreSeleccionada.GetComponent<UI_Torretas>().SoyTorre1 == true){
 				precioTorre = GameManagerr.GetComponent<GameManager>().PrecioTorre1;
 				precioVenta = precioTorre/2;
@@ -175,9 +175,9 @@ public class Java_UI_Listener : MonoBehaviour
 		}
 	}
 	
-	public void Boton_Carga_pantalla (  string cero  ){
+	public void Boton_Carga_pantalla (  string escena  ){
 		Time.timeScale = 1;
-		Application.LoadLevel(cero);
+		Application.LoadLevel(escena);
 	}
 	
 	public void Boton_Retry ( int cero  ){

@@ -24,17 +24,17 @@ this.volumenOriginal = UnityEngine.PlayerPrefs.GetFloat("Musica");
     }
     public virtual void Update() {
     }
-    public virtual void Boton_LoadLevel(string cero) {
-        UnityEngine.Application.LoadLevel(cero);
+    public virtual void Boton_LoadLevel(string escena) {
+        UnityEngine.Application.LoadLevel(escena);
     }
-    public virtual void Boton_NumeroNivel(int cero) {
-        UnityEngine.PlayerPrefs.SetInt("area", cero);
+    public virtual void Boton_NumeroNivel(int area) {
+        UnityEngine.PlayerPrefs.SetInt("area", area);
     }
-    public virtual void Boton_Dificultad(int cero) {
-        UnityEngine.PlayerPrefs.SetInt("Dificultad", cero);
+    public virtual void Boton_Dificultad(int dificultad) {
+        UnityEngine.PlayerPrefs.SetInt("Dificultad", dificultad);
     }
-    public virtual void Boton_Graphics(int cero) {
-        UnityEngine.QualitySettings.SetQualityLevel(cero, true);
+    public virtual void Boton_Graphics(int calidad) {
+        UnityEngine.QualitySettings.SetQualityLevel(calidad, true);
     }
     public virtual void Boton_Quit(int cero) {
         UnityEngine.Application.Quit();
