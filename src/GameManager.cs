@@ -73,7 +73,7 @@ public class GameManager : MonoBehaviour {
 
 	void Start () {
 
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		ImWinner = false;
 		ImLooser = false;
 
