@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityScript.Lang;
 using UnityEngine.UI;
 using Boo.Lang;
 using System.Collections;

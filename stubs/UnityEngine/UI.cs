@@ -54,8 +54,3 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager { }
 }
-
-namespace UnityScript.Lang
-{
-    public static class UnityBuiltins { }
-}
