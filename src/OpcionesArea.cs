@@ -113,12 +113,10 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator instancia() {
         // Every cycle waits 2 seconds before its first spawns.
         yield return new WaitForSeconds(2);
-        UnityEngine.Transform Siguiente_Ruta1 = null;
         // Ground and aerial route copies are placed at this object's position and rotation.
-        Siguiente_Ruta1 = UnityEngine.Object.Instantiate(this.ContenedorSRS, this.transform.position, this.transform.rotation);
+        UnityEngine.Transform Siguiente_Ruta1 = UnityEngine.Object.Instantiate(this.ContenedorSRS, this.transform.position, this.transform.rotation);
         ((Destroy_en)Siguiente_Ruta1.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
-        UnityEngine.Transform Siguiente_RutaAerea = null;
-        Siguiente_RutaAerea = UnityEngine.Object.Instantiate(this.ContenedorSRA, this.transform.position, this.transform.rotation);
+        UnityEngine.Transform Siguiente_RutaAerea = UnityEngine.Object.Instantiate(this.ContenedorSRA, this.transform.position, this.transform.rotation);
         ((Destroy_en)Siguiente_RutaAerea.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorridoAereo;
         // Clearing the flag here lets cycles overlap: with Doble_Camino on and esperaSRS_a_b of 3,
         // the second cycle spawns at about 4 s, before the first cycle's ContenedorSRS_b copy at 5
@@ -128,8 +126,7 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         // written into its SplineAnimator's passedTime.
         if (this.Doble_Camino == true) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
-            UnityEngine.Transform Siguiente_Ruta_camino = null;
-            Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
+            UnityEngine.Transform Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_b_PT;
         }
@@ -137,12 +134,10 @@ public class OpcionesArea : UnityEngine.MonoBehaviour {
         // spawned twice per cycle, once by each block.
         if (this.Triple_Camino == true) {
             yield return new WaitForSeconds(this.esperaSRS_a_b);
-            UnityEngine.Transform Siguiente_Ruta_camino = null;
-            Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_a, this.transform.position, this.transform.rotation);
+            UnityEngine.Transform Siguiente_Ruta_camino = UnityEngine.Object.Instantiate(this.ContenedorSRS_a, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_a_PT;
-            UnityEngine.Transform Siguiente_Ruta_camino1 = null;
-            Siguiente_Ruta_camino1 = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
+            UnityEngine.Transform Siguiente_Ruta_camino1 = UnityEngine.Object.Instantiate(this.ContenedorSRS_b, this.transform.position, this.transform.rotation);
             ((Destroy_en)Siguiente_Ruta_camino1.gameObject.GetComponent(typeof(Destroy_en))).MatameEn = this.DuracionRecorrido;
             ((SplineAnimator)Siguiente_Ruta_camino1.gameObject.GetComponent(typeof(SplineAnimator))).passedTime = this.ContenedorSRS_b_PT;
         }
