@@ -20,7 +20,7 @@ public class MyValorObviVel : UnityEngine.MonoBehaviour {
         // or is destroyed.
         this.transform.parent = null;
         this.ValorEnPasta2 = ((Obvivel_Coins)this.MiMoneda.GetComponent(typeof(Obvivel_Coins))).PlayerObvivelCoins;
-        this.TEXT.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition((RuntimeServices.op_Addition(string.Empty, this.ValorEnPasta2)), " $"), typeof(string))));
+        this.TEXT.text = string.Empty + this.ValorEnPasta2 + " $";
     }
     public virtual void Update() {
         this.transform.Translate(UnityEngine.Vector3.up*3*UnityEngine.Time.deltaTime);

@@ -20,7 +20,7 @@ public class MyValorTxT : UnityEngine.MonoBehaviour {
         // with the enemy.
         this.transform.parent = null;
         this.ValorEnPasta = ((Enemigo)this.MiEnemigo.GetComponent(typeof(Enemigo))).ValorEnDinero;
-        this.TEXT.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition((RuntimeServices.op_Addition(string.Empty, this.ValorEnPasta)), " $"), typeof(string))));
+        this.TEXT.text = string.Empty + this.ValorEnPasta + " $";
     }
     public virtual void Update() {
         this.transform.Translate(UnityEngine.Vector3.up*3*UnityEngine.Time.deltaTime);

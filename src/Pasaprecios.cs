@@ -17,10 +17,10 @@ public class Pasaprecios : UnityEngine.MonoBehaviour {
     public Pasaprecios() {
     }
     public virtual void Start() {
-        this.TxT_Damage.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Damage : ", ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Danyo), typeof(string))));
+        this.TxT_Damage.text = "Damage : " + ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Danyo;
         // The radius shown is only the scale's x, so a prefab scaled 3,3,3 reads "Radius : 3".
-        this.TxT_Radio.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Radius : ", this.TorrePrefab.transform.localScale.x), typeof(string))));
-        this.TxT_Cadencia.text = ((string)(RuntimeServices.Coerce(RuntimeServices.op_Addition("Fire Rate: ", ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Cadencia), typeof(string))));
+        this.TxT_Radio.text = "Radius : " + this.TorrePrefab.transform.localScale.x;
+        this.TxT_Cadencia.text = "Fire Rate: " + ((Radio)this.TorrePrefab.GetComponent(typeof(Radio))).Cadencia;
     }
     public virtual void Main() {
     }
