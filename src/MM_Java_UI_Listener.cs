@@ -7,7 +7,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class MM_Java_UI_Listener : UnityEngine.MonoBehaviour {

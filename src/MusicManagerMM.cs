@@ -5,7 +5,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class MusicManagerMM : UnityEngine.MonoBehaviour {

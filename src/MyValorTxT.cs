@@ -6,7 +6,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class MyValorTxT : UnityEngine.MonoBehaviour {

@@ -10,7 +10,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class Objetivo_a_Defender : UnityEngine.MonoBehaviour {

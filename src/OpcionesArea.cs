@@ -12,7 +12,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class OpcionesArea : UnityEngine.MonoBehaviour {

@@ -8,7 +8,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class Plataforma_Torre : UnityEngine.MonoBehaviour {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang;
 
 public partial class Radio : MonoBehaviour
 {

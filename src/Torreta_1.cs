@@ -7,7 +7,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [global::System.SerializableAttribute()]
 public class Torreta_1 : UnityEngine.MonoBehaviour {
