@@ -50,8 +50,8 @@ public class Plataforma_Torre : UnityEngine.MonoBehaviour {
             // Clears pasando on the previously selected tower's UI_Torretas before the buy panel
             // opens.
             if (((Java_UI_Listener)this.JUL.GetComponent(typeof(Java_UI_Listener))).TorreSeleccionada != null) {
-                UnityEngine.GameObject e = ((Java_UI_Listener)this.JUL.GetComponent(typeof(Java_UI_Listener))).TorreSeleccionada;
-                ((UI_Torretas)e.GetComponent(typeof(UI_Torretas))).pasando = false;
+                UnityEngine.GameObject torre = ((Java_UI_Listener)this.JUL.GetComponent(typeof(Java_UI_Listener))).TorreSeleccionada;
+                ((UI_Torretas)torre.GetComponent(typeof(UI_Torretas))).pasando = false;
             }
             ((Java_UI_Listener)this.JUL.GetComponent(typeof(Java_UI_Listener))).Contenedor_texto.SetActive(true);
             // Both info panels get their in parameter set to 0 and their out or close parameter
