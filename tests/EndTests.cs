@@ -8,7 +8,7 @@ public class EndTests
 
     static GameObject Copia(Transform prefab, float z)
     {
-        return ((Transform)Object.Instantiate(prefab, new Vector3(0, 0, z), Quaternion.identity)).gameObject;
+        return Object.Instantiate(prefab, new Vector3(0, 0, z), Quaternion.identity).gameObject;
     }
 
     static string Texto(string nombre) { return GameObject.Find(nombre).GetComponent<Text>().text; }
