@@ -41,22 +41,23 @@ public static class Program {
 			return true;
 		}
 		if (w[0] == "click" && w.Length == 2) {
-			var go = GameObject.Find(w[1]);
-			if (go == null) Console.WriteLine("No active object named " + w[1]);
-			else go.SendMessage("OnMouseDown");
-			Host.Frame(Paso);
+			Host.Frame(Paso, () => {
+				var go = GameObject.Find(w[1]);
+				if (go == null) Console.WriteLine("No active object named " + w[1]);
+				else go.SendMessage("OnMouseDown");
+			});
 			return true;
 		}
 		if (w[0] == "slide" && w.Length == 3 && float.TryParse(w[2], out var valor)) {
-			var slider = GameObject.Find(w[1])?.GetComponent<Slider>();
-			if (slider == null) Console.WriteLine("No active slider named " + w[1]);
-			else slider.value = valor;
-			Host.Frame(Paso);
+			Host.Frame(Paso, () => {
+				var slider = GameObject.Find(w[1])?.GetComponent<Slider>();
+				if (slider == null) Console.WriteLine("No active slider named " + w[1]);
+				else slider.value = valor;
+			});
 			return true;
 		}
 		if (w[0] == "press" && (w.Length == 3 || w.Length == 4)) {
-			Press(w[1], w[2], w.Length == 4 ? w[3] : null);
-			Host.Frame(Paso);
+			Host.Frame(Paso, () => Press(w[1], w[2], w.Length == 4 ? w[3] : null));
 			return true;
 		}
 		return false;

@@ -163,6 +163,10 @@ public class EndTests
         Assert.True(moneda);
         Motor.Corre(0.1f);
         Assert.False(moneda);
+
+        var otra = Copia(Enemigo().GetComponent<Enemigo>().DineroObvivel, -8);
+        Motor.Click("Moneda(Clone)");
+        Assert.Equal(valor + otra.GetComponent<Obvivel_Coins>().CantidadCoins, gm.Dinero_OBVIVEL);
     }
 
     [Fact]

@@ -34,14 +34,14 @@ static class Motor
 
     public static void Pulsa(string nombre, string metodo, object argumento)
     {
-        GameObject.Find(nombre).SendMessage(metodo, argumento);
-        Corre(Paso);
+        Host.Frame(Paso, () => GameObject.Find(nombre).SendMessage(metodo, argumento));
+        Assert.Empty(Host.Exceptions);
     }
 
     public static void Click(string nombre)
     {
-        GameObject.Find(nombre).SendMessage("OnMouseDown");
-        Corre(Paso);
+        Host.Frame(Paso, () => GameObject.Find(nombre).SendMessage("OnMouseDown"));
+        Assert.Empty(Host.Exceptions);
     }
 
     public static T Pon<T>(string nombre, float x = 0, float y = 0, float z = 0) where T : Component

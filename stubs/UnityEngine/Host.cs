@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: the host side. It keeps the scene, runs frames (Start, triggers,
+// A stand-in for the Unity engine: the host side. It keeps the scene, runs frames (Start, input, triggers,
 // Update, coroutines, LateUpdate, destroys, scene loads), copies objects and holds the assets.
 using System;
 using System.Collections;
@@ -54,14 +54,14 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Behaviours() { return SceneObjects().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList(); }
 
-        public static void Frame(float seconds)
+        public static void Frame(float seconds, Action input = null)
         {
             Time.frameCount++;
             Time.deltaTime = seconds * Time.timeScale;
             now += Time.deltaTime;
             var current = Behaviours().ToList();
-            foreach (var b in current)
-                if (!b.started && b.enabled && Object.Alive(b) && b.gameObject.inScene && b.gameObject.activeInHierarchy) { b.started = true; Message(b, "Start"); }
+            if (input != null) { Begin(current); input(); current = Behaviours().ToList(); }
+            Begin(current);
             Physics.Step();
             foreach (var b in current) if (Live(b)) Message(b, "Update");
             foreach (var c in coroutines.ToList())
@@ -70,6 +70,12 @@ namespace UnityEngine
             foreach (var b in current) if (Live(b)) Message(b, "LateUpdate");
             foreach (var d in doomed.Where(d => now >= d.Value - 1e-6).ToList()) { doomed.Remove(d.Key); Remove(d.Key); }
             Load();
+        }
+
+        static void Begin(List<MonoBehaviour> current)
+        {
+            foreach (var b in current)
+                if (!b.started && b.enabled && Object.Alive(b) && b.gameObject.inScene && b.gameObject.activeInHierarchy) { b.started = true; Message(b, "Start"); }
         }
 
         static bool Live(MonoBehaviour b) { return b.started && b.enabled && Object.Alive(b) && b.gameObject.inScene && b.gameObject.activeInHierarchy; }
